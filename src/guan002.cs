@@ -1,0 +1,252 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+/// <summary>
+/// Second tutorial level. It has the same flow as guan001, but the third star depends on the kill
+/// count eeamt.
+/// </summary>
+public class guan002 : MonoBehaviour {
+	public GUISkin customSkin;
+	bool isover;
+	bool quit;
+	public Transform dong1;
+	public Transform dong2;
+	GameObject sound;
+	public Texture ROut;
+	public Texture LOut;
+	public GameObject ZS2;
+	public GameObject ZS3;
+
+	public GameObject renwuban;
+	public GameObject Failure; //失败窗口
+	
+	public GameObject renwuOK;
+	
+	public GameObject star01;
+	public GameObject star02;
+	public GameObject star03;
+	public GameObject tili5;
+	public GameObject tili2;
+
+	public GameObject finger;
+	public Transform pos;
+	public Transform pos01;
+	public Transform pos02;
+	public Transform pos03;
+
+	public static int help=0;
+	int star;
+	
+	public Text Eamt;//杀怪
+	public static int eeamt;
+	public GameObject zanting;
+	GUIStyle style = new GUIStyle();
+
+	// Use this for initialization
+	void Start () {
+		//默认是第一局场景一
+		eeamt = 0;
+		// The value 10 matches no help branch, so the finger stays idle until ONStart sets help to
+		// 0.
+		help=10;
+		sound =GameObject.Find ("sound");
+		sound.GetComponent <audio00>().beijing.Play();
+		save.windowOpen=true;
+		save.goldcoin=100;
+		//renwuban在关数加载窗口
+		renwuban.transform.position=new Vector3(0,0,0);
+		isover=false;
+		//还没有出怪
+		BaseGuaiWu.isChuguai=false;
+		
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		Eamt.text=eeamt+"/1";
+
+		if (help == 0) {
+			finger.transform.position=pos01.transform.position;
+		}
+		if (help == 1) {
+			finger.transform.position=pos02.transform.position;
+		}
+		if (help == 2) {
+			finger.transform.position=pos03.transform.position;
+			finger.transform.rotation=pos03.transform.rotation;
+		}
+		if (help == 3) {
+
+			finger.transform.position=pos.transform.position;
+			// Step 3 restarts the controller once and moves help to 4, which no branch handles.
+			BaseController.restart();
+			help = 4;
+			UIdaoju.POS3 =1;
+			UIdaoju.POS4 =2;
+		}
+
+		//窗口显示的位置
+
+		if(save.life<1)
+		{   save.windowOpen=true;
+			UIPublic.zanting=true;
+			Failure.transform.position=new Vector3(0,Failure.transform.position.y,0);
+		}
+		else
+		{   
+			Failure.transform.position=new Vector3(5000,Failure.transform.position.y,0);	
+		}
+		if (BaseController.isOver && BaseGuaiWu.sumCount==0  && !isover && save.life>0) {
+			over ();
+			isover=true;
+		}
+
+				
+		if (Input.GetKey (KeyCode.Escape) && !save.windowOpen) {
+			quit=true;
+		}
+		if (quit) {
+			zanting.transform.position = new Vector3(0,0,0);
+			UIPublic.zanting = true;
+			save.windowOpen = true;
+		}
+		
+		
+		
+	}
+
+	void over(){
+		save.windowOpen=true;
+		
+		//显示完成的窗口
+		renwuOK.transform.position=new Vector3(0,renwuOK.transform.position.y,0);
+		if (save.life >0) {
+			star01.animation.Play ("star01");
+			star =1;
+			StartCoroutine(star01sound());
+		}
+		if (save.life >9) {
+			star02.animation.Play ("star02");
+			star =2;
+			StartCoroutine(star02sound());
+		}
+		
+		if (eeamt > 0) {
+			if (save.life >9) {
+				star03.animation.Play ("star03");
+				star=3;
+				StartCoroutine(star03sound());
+			}
+			else
+			{
+				star03.animation.Play ("star02");
+				star=2;
+				StartCoroutine(star02sound());
+			}
+		}
+		
+		if(star==2)
+		{
+			tili2.animation.Play("TiLi1");
+			ZS2.animation.Play("reward");
+			save.TiLi+=2;
+			save.zs += save.reward1;
+			PlayerPrefs.SetInt("TiLi",save.TiLi);
+			PlayerPrefs.SetInt("zs",save.zs);
+		}
+		else if(star==3)
+		{
+			tili5.animation.Play("TiLi1");
+			ZS3.animation.Play("reward");
+			// Here a three-star result adds 5 stamina, while guan001 adds 3.
+			save.TiLi+=5;
+			save.zs += save.reward2;
+			PlayerPrefs.SetInt("zs",save.zs);
+			PlayerPrefs.SetInt("TiLi",save.TiLi);
+		}
+		
+		// The best star count is saved to "s2" only when it improves.
+		if(CustomStars.s2<star)
+		{
+			PlayerPrefs.SetInt("s2",star);
+			CustomStars.starAll();
+		}
+		
+	}
+	
+	//开始，店铺下面的确定按钮
+	public void ONStart(){
+		if (save.TiLi < 5) {
+			Application.LoadLevel (0);
+			background.CurrentPos = 0;
+		}
+		else{
+			UIdaoju.daojuok=true;
+			save.windowOpen=false;
+			renwuban.transform.position=new Vector3(-2000,0,0);
+			save.TiLi += -5;
+		PlayerPrefs.SetInt ("TiLi", save.TiLi);
+		UIdaoju.POS5 =3;
+		help=0;
+		}
+	}
+	
+	public void ONShangJi(){
+		save.windowOpen=false;
+		sound.GetComponent <audio00>().click.Play ();
+		Application.LoadLevel (0);
+		background.CurrentPos=0;
+	}
+	public void ONRePlay(){
+		save.windowOpen=false;
+		sound.GetComponent <audio00>().click.Play ();
+		// Replay reloads scene 2, which is this level, and Next loads scene 3.
+		Application.LoadLevel (2);
+		
+	}
+	public void ONNextCustom(){
+		
+		sound.GetComponent <audio00>().click.Play ();
+		Application.LoadLevel (3);
+	}
+	
+	
+	//游戏终止后继续游戏
+	public void ONjixu(){
+		quit = false;
+		save.windowOpen =false;
+		UIPublic.zanting = false;
+		zanting.transform.position = new Vector3(-3000,0,0);
+		
+	}
+	public void ONquit(){
+		quit = true;
+		
+	}
+	
+	void OnApplicationFocus(bool focusStatus){
+		if (!save.windowOpen) {
+			quit=true;
+		}
+	}
+	
+	IEnumerator star01sound(){
+		
+		yield return new WaitForSeconds(0.5f);
+		sound.GetComponent<audio00>().start.Play();
+	}
+	IEnumerator star02sound(){
+		
+		yield return new WaitForSeconds(1f);
+		sound.GetComponent<audio00>().start.Play();
+	}
+	IEnumerator star03sound(){
+		
+		yield return new WaitForSeconds(1.5f);
+		sound.GetComponent<audio00>().start.Play();
+	}
+
+
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class projectileSZS02 : MonoBehaviour {
+	private float moveD;//飞行距离
+	public Vector3 curDir = Vector3.left;//箭头方向
+	private float Speed = 60.0f;//箭头飞行速度
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// No range limit; flies at 60 units per second until a trigger hit.
+		float MoveTemp = Speed*Time.deltaTime;
+		moveD += MoveTemp;
+		this.transform.Translate(curDir*MoveTemp);//箭头飞
+	}
+	
+	public void Destroy()
+	{
+		Destroy(this.gameObject);
+	}
+	
+	void OnTriggerEnter(Collider otherObject){
+		// Any of the three tags destroys it, the same as a single combined check.
+		if(otherObject.tag=="dangban" || otherObject.tag=="dun"){
+			Destroy(this.gameObject);
+		}
+		if(otherObject.tag=="shikuai"){
+			Destroy(this.gameObject);
+		}
+		
+	}
+}
