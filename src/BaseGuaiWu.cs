@@ -104,6 +104,10 @@ public class BaseGuaiWu : MonoBehaviour
 		dd,       // 蛋蛋
 		outLook,  // 出怪
 		stop,     // 停止
+		idle,
+		normal,
+		baiYao,
+		kong,
 	}
 
 	public State state;

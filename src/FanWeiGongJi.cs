@@ -311,7 +311,7 @@ public class FanWeiGongJi : MonoBehaviour
 
 	private void FindAndAttack()
 	{
-		BaseGuaiWu[] m_EnemyList = GameManager.Instance.m_EnemyList;
+		BaseGuaiWu[] m_EnemyList = (BaseGuaiWu[])GameManager.Instance.m_EnemyList.ToArray(typeof(BaseGuaiWu));
 		// The cooldown is shared by all enemies, so at most one shot is fired per interval no
 		// matter how many enemies are in range; the effect spawned covers the area.
 		foreach (BaseGuaiWu baseGuaiWu in m_EnemyList)

@@ -326,7 +326,7 @@ public class FanWeiJianSu : MonoBehaviour
 
 	private void FindAndAttack()
 	{
-		BaseGuaiWu[] m_EnemyList = GameManager.Instance.m_EnemyList;
+		BaseGuaiWu[] m_EnemyList = (BaseGuaiWu[])GameManager.Instance.m_EnemyList.ToArray(typeof(BaseGuaiWu));
 		// One shared cooldown: a single slowing effect per interval, not one per enemy in range.
 		foreach (BaseGuaiWu baseGuaiWu in m_EnemyList)
 		{

@@ -13,6 +13,7 @@ public class Jiazi : MonoBehaviour {
 		levelup,
 		broken,
 		sleep,
+		normal = open,
 	}
 	public Jiazi.State state;
 	public GameObject chentu;

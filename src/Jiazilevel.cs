@@ -13,6 +13,7 @@ public class Jiazilevel : MonoBehaviour
 		levelup,
 		broken,
 		sleep,
+		normal = open,
 	}
 	public Texture background;
 	public Texture revoke;

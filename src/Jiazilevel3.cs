@@ -60,7 +60,8 @@ public class Jiazilevel3 : MonoBehaviour
         cooldown,
         levelup,
         broken,
-        sleep
+        sleep,
+        normal = open
     }
     
     /// <summary>

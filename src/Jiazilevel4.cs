@@ -54,7 +54,8 @@ public class Jiazilevel4 : MonoBehaviour
         close,
         cooldown,
         broken,
-        sleep
+        sleep,
+        normal = open
     }
     
     /// <summary>

@@ -142,7 +142,7 @@ public class eeelevel4: MonoBehaviour
 	/// </summary>
 	void FindAndAttack()
     {
-        foreach (var item in GameManager.Instance.m_EnemyList)
+        foreach (BaseGuaiWu item in GameManager.Instance.m_EnemyList)
         {
             Vector3 o = transform.position;
             Vector3 i = item.transform.position;

@@ -36,6 +36,9 @@ public class save : MonoBehaviour {
 		if (PlayerPrefs.HasKey("cardopenCS")) {
 			cardOpenCS = PlayerPrefs.GetInt("cardopenCS");
 		}
+		if (PlayerPrefs.HasKey("TiLi")) {
+			TiLi = PlayerPrefs.GetInt("TiLi");
+		}
 		if (PlayerPrefs.HasKey("zs")) {
 			zs = PlayerPrefs.GetInt("zs");
 		}

@@ -21,7 +21,7 @@ public class xiaohei2 : MonoBehaviour {
         StartCoroutine(Destory());
     }
     void Update() {
-        GetComponent<aniSprite>().ani(8f, 2, (0) * 16, (0) * 8, 16, 8, 0);
+        GetComponent<aniSprite>().ani(8, 2, (0) * 16, (0) * 8, 16, 8, 0);
         if (Input.GetMouseButtonDown(0)) {
             Vector3 pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             // The hit box is not centred: 10 units either side in x, 9 below and 12 above in y, in
