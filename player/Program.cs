@@ -41,6 +41,7 @@ namespace Player
 			PlayerPrefs.FilePath = string.IsNullOrEmpty (prefsFile)
 				? Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), "game-scripts", "PlayerPrefs.txt")
 				: prefsFile;
+			Resources.Folder = Path.Combine (AppContext.BaseDirectory, "Resources");
 			Engine.SceneBuilder = Scenes.Build;
 			Engine.LoadLevel (0);
 			Engine.Frame ();
@@ -51,7 +52,7 @@ namespace Player
 		{
 			string[] w = line.Split ((char[])null, StringSplitOptions.RemoveEmptyEntries);
 			if (w.Length == 0) return "";
-			int level = Application.loadedLevel;
+			int loads = Engine.Loads;
 			int errors = Engine.Errors.Count;
 			string answer = "";
 			switch (w [0]) {
@@ -76,7 +77,7 @@ namespace Player
 			default: throw new ArgumentException (w [0]);
 			}
 			if (Engine.Errors.Count > errors) answer += (Engine.Errors.Count - errors) + " script error(s)\n";
-			if (Application.loadedLevel != level) answer += "scene " + Application.loadedLevel + " loaded" + Scenes.Note (Application.loadedLevel) + "\n";
+			if (Engine.Loads != loads) answer += "scene " + Application.loadedLevel + " loaded" + Scenes.Note (Application.loadedLevel) + "\n";
 			if (Engine.QuitRequested) answer += "Application.Quit\n";
 			return answer;
 		}
@@ -103,9 +104,13 @@ namespace Player
 			Engine.Frame ();
 		}
 
-		/// <summary>As a tap on a uGUI button wired to Class.Method: calls it on the scene's component.</summary>
+		/// <summary>
+		/// As a tap on a uGUI button wired to Class.Method: a frame with the finger down, then the
+		/// method is called on the scene's component and the frame of the release runs.
+		/// </summary>
 		static string Press (string target)
 		{
+			Engine.Frame ();
 			int dot = target.LastIndexOf ('.');
 			string type = target.Substring (0, dot), method = target.Substring (dot + 1);
 			foreach (GameObject go in Engine.Objects) {
@@ -125,10 +130,14 @@ namespace Player
 			return "no " + type + " in this scene\n";
 		}
 
-		/// <summary>What the last frame drew, then each uGUI Text that is on.</summary>
+		/// <summary>What the last frame drew, each uGUI panel on screen, then each uGUI Text that is on.</summary>
 		public static string Show ()
 		{
 			string s = string.Concat (GUI.Draws.Select (d => d + "\n"));
+			Camera camera = Camera.main;
+			foreach (GameObject panel in Scenes.Wiring.Panels)
+				if (panel != null && camera != null && Math.Abs (panel.transform.position.x - camera.transform.position.x) < 100 && Math.Abs (panel.transform.position.y - camera.transform.position.y) < 60)
+					s += "panel " + panel.name + " on screen\n";
 			foreach (var t in Scenes.Wiring.Texts)
 				if (t.Value.enabled && t.Value.text.Length > 0) s += "text " + t.Key + " \"" + t.Value.text + "\"\n";
 			return s;

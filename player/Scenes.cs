@@ -15,22 +15,24 @@ namespace Player
 			Wiring = new Wiring ();
 			Resources.Register ("GameGlobal", Wiring.Prefab ("GameGlobal", typeof (GameGlobal)));
 			if (n == 0) Menu ();
+			else if (n >= 1 && n <= 70) Level (n);
 			else if (n == 71) Lottery ();
 		}
 
 		/// <summary>What the player adds when scene n is loaded.</summary>
 		public static string Note (int n)
 		{
-			return n == 0 || n == 71 ? "" : ": that scene is not built by the player yet";
+			return n >= 0 && n <= 71 ? "" : ": that scene is not built by the player yet";
 		}
 
-		static void Common ()
+		static GameObject Common (params Type[] cameraScripts)
 		{
-			GameObject camera = Wiring.Object ("Main Camera", new Vector3 (0, 0, -10));
+			GameObject camera = Wiring.Object ("Main Camera", new Vector3 (0, 0, -10), cameraScripts);
 			camera.tag = "MainCamera";
 			camera.AddComponent<Camera> ();
 			Wiring.Object ("sound", Vector3.zero, typeof (audio00));
 			Wiring.Object ("save", Vector3.zero, typeof (save));
+			return camera;
 		}
 
 		/// <summary>Scene 0: the menu and the level map of five pages, 14 levels a page.</summary>
@@ -63,6 +65,117 @@ namespace Player
 			Common ();
 			Wiring.Object ("Lottery", Vector3.zero, typeof (global::Lottery));
 			for (int i = 0; i < 3; i++) Wiring.Object ("SBGunLun" + (i + 1), new Vector3 (-30 + 30 * i, 0, 0), typeof (SBGunLun));
+		}
+	
+		/// <summary>The mouse scripts in wave-id order: id 100 spawns guai[0], 200 guai[1], and so on.</summary>
+		public static readonly Type[] Mice = {
+			typeof (huangshu), typeof (heishu), typeof (baishu), typeof (mushu), typeof (xiaoshu),
+			typeof (yanshu), typeof (zhizhu), typeof (xiezi), typeof (chanchu), typeof (DunPaiShu), typeof (WaDongShu),
+			typeof (DiShu), typeof (SB), typeof (Bmushu), typeof (Bmushu02), typeof (Bmushu03), typeof (baishu02),
+			typeof (chanchu02), typeof (xiezi02), typeof (yanshu02), typeof (zhizhu02), typeof (SS01),
+		};
+
+		/// <summary>
+		/// Scenes 1..70, one plain layout for every level: two holes, a road of tiles (z = 1, named
+		/// TD and the ways they lead, tagged with the turn they make) to the granary, tower pads
+		/// (TDW), and the map edge (Destroy) around the screen.
+		/// </summary>
+		static void Level (int n)
+		{
+			Items ();
+			Common (typeof (UIdaoju));
+			Wiring.Object ("GameManager", Vector3.zero, typeof (GameManager));
+			Wiring.Object ("UIPublic", Vector3.zero, typeof (UIPublic));
+			Wiring.Object ("DaChuiShengJi", Vector3.zero, typeof (DaChuiShengJi));
+			Wiring.Object ("ChuanSongOut", new Vector3 (0, 5000, 0));
+			Wiring.Object ("dianF", new Vector3 (0, 5000, 0)).tag = "dianF";
+			Road ();
+			BaseGuaiWu[] guai = Array.ConvertAll (Mice, Mouse);
+			string waves = "guan" + n.ToString ("000");
+			GameObject dong1 = Spawner ("dong1", new Vector3 (-95, 20, 0), 0, 0, guai, waves);
+			GameObject dong2 = Spawner ("dong2", new Vector3 (0, 52, 0), 3, 1, guai, waves);
+			Wiring.Preset ["dong1"] = dong1.transform;
+			Wiring.Preset ["dong2"] = dong2.transform;
+			Wiring.Preset ["dong3"] = dong1.transform;
+			Wiring.Preset ["dong4"] = dong2.transform;
+			Wiring.Object (waves, Vector3.zero, Type.GetType (waves + ", Game"));
+		}
+
+		static GameObject Spawner (string name, Vector3 at, int direction, int id, BaseGuaiWu[] guai, string waves)
+		{
+			GameObject go = Wiring.Object (name, at, typeof (BaseController));
+			BaseController c = go.GetComponent<BaseController> ();
+			c.guai = guai;
+			c.direction = direction;
+			c.controllerId = id;
+			c.peiZhiPath = waves;
+			return go;
+		}
+
+		static BaseGuaiWu Mouse (Type type)
+		{
+			BaseGuaiWu mouse = (BaseGuaiWu)Wiring.PrefabOf (type);
+			mouse.tag = type == typeof (mushu) || type == typeof (xiaoshu) || type == typeof (WaDongShu) ? type.Name : type == typeof (SS01) ? "BOSS01" : "shu";
+			Box (mouse.gameObject, 2, 2, 20);
+			return mouse;
+		}
+
+		static void Box (GameObject go, float x, float y, float z)
+		{
+			Collider c = go.GetComponent<Collider> () ?? go.AddComponent<Collider> ();
+			c.size = new Vector3 (x, y, z);
+		}
+
+		static GameObject Tile (string name, string tag, float x, float y)
+		{
+			GameObject tile = new GameObject (name);
+			tile.tag = tag;
+			tile.transform.position = new Vector3 (x, y, 1);
+			Box (tile, 2, 2, 1);
+			return tile;
+		}
+
+		/// <summary>From dong1 (-95, 20) right to (0, 20), where the road from dong2 (0, 52) joins; down to (0, -20), right to the granary.</summary>
+		static void Road ()
+		{
+			for (int x = -90; x < 0; x += 10) Tile ("TDRL", "Untagged", x, 20);
+			for (int y = 40; y > 20; y -= 10) Tile ("TDUD", "Untagged", 0, y);
+			Tile ("TDURDL", "B", 0, 20);
+			for (int y = 10; y > -20; y -= 10) Tile ("TDUD", "Untagged", 0, y);
+			Tile ("TDUR", "R", 0, -20);
+			for (int x = 10; x < 90; x += 10) Tile ("TDRL", "Untagged", x, -20);
+			GameObject granary = new GameObject ("liangcang");
+			granary.tag = "liangcang";
+			granary.transform.position = new Vector3 (92, -20, 0);
+			Box (granary, 4, 4, 4);
+			foreach (Vector3 pad in new[] { new Vector3 (-40, 0, 1), new Vector3 (40, 0, 1), new Vector3 (-40, 40, 1) }) {
+				GameObject w = new GameObject ("TDW");
+				w.transform.position = pad;
+				Box (w, 4, 4, 1);
+			}
+			foreach (Rect edge in new[] { new Rect (0, 70, 240, 4), new Rect (0, -70, 240, 4), new Rect (-112, 0, 4, 140), new Rect (112, 0, 4, 140) }) {
+				GameObject d = new GameObject ("Destroy");
+				d.transform.position = new Vector3 (edge.x, edge.y, 0);
+				Box (d, edge.width, edge.height, 40);
+			}
+		}
+
+		/// <summary>The item bar's prefabs, each with the tag and collider that BaseGuaiWu tests.</summary>
+		static void Items ()
+		{
+			GameObject hammer = Wiring.Prefab ("dachuikill", typeof (hui2));
+			hammer.tag = "dachui";
+			Box (hammer, 10, 10, 40);
+			Wiring.Preset ["UIdaoju.dachuikill"] = hammer;
+			projectile burst = Wiring.Prefab ("baozha", typeof (projectile)).GetComponent<projectile> ();
+			burst.tag = "projectile";
+			burst.hurt = 30;
+			Box (burst.gameObject, 24, 24, 40);
+			Wiring.Preset ["baozhu.baozha"] = burst;
+			projectileSZS cross = Wiring.Prefab ("szskill", typeof (projectileSZS)).GetComponent<projectileSZS> ();
+			cross.tag = "szskill";
+			Box (cross.gameObject, 2, 2, 40);
+			Wiring.Preset ["szsha.f"] = cross;
 		}
 	}
 }

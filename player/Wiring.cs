@@ -18,10 +18,12 @@ namespace Player
 		readonly Dictionary<Type, Component> prefabs = new Dictionary<Type, Component> ();
 		/// <summary>One panel or effect of a name a scene: fields of that name on any script share it.</summary>
 		readonly Dictionary<(bool, string), GameObject> objects = new Dictionary<(bool, string), GameObject> ();
+		/// <summary>Every panel (a blank GameObject in the scene) placed, for the player's show command.</summary>
+		public readonly List<GameObject> Panels = new List<GameObject> ();
 		/// <summary>Every uGUI Text placed, by "Owner.field", for the player's show command.</summary>
 		public readonly List<KeyValuePair<string, Text>> Texts = new List<KeyValuePair<string, Text>> ();
 
-		/// <summary>What the scene table sets, by "Script.field"; Fill uses it before a placeholder.</summary>
+		/// <summary>What the scene table sets, by "Script.field" or by field name alone; Fill uses it before a placeholder.</summary>
 		public readonly Dictionary<string, UnityEngine.Object> Preset = new Dictionary<string, UnityEngine.Object> ();
 
 		static readonly Assembly game = typeof (BaseGuaiWu).Assembly;
@@ -45,7 +47,7 @@ namespace Player
 
 		/// <summary>The shared prefab of a script type, made on first use.</summary>
 		public T PrefabOf<T> () where T : Component { return (T)PrefabOf (typeof (T)); }
-		Component PrefabOf (Type type)
+		public Component PrefabOf (Type type)
 		{
 			if (prefabs.TryGetValue (type, out Component c)) return c;
 			GameObject go = Engine.Prefab (type.Name);
@@ -78,7 +80,9 @@ namespace Player
 				foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly)) {
 					if (f.FieldType.IsArray || !typeof (UnityEngine.Object).IsAssignableFrom (f.FieldType)) continue;
 					if ((UnityEngine.Object)f.GetValue (c) != null) continue;
-					object value = Preset.TryGetValue (t.Name + "." + f.Name, out UnityEngine.Object set) ? set : Placeholder (f.FieldType, f.Name, c, inScene);
+					UnityEngine.Object set;
+					object value = (Preset.TryGetValue (t.Name + "." + f.Name, out set) || Preset.TryGetValue (f.Name, out set)) && f.FieldType.IsInstanceOfType (set)
+						? set : Placeholder (f.FieldType, f.Name, c, inScene);
 					if (value != null) f.SetValue (c, value);
 				}
 		}
@@ -88,8 +92,9 @@ namespace Player
 			if (type == typeof (GameObject)) {
 				if (objects.TryGetValue ((inScene, name), out GameObject shared)) return shared;
 				GameObject go = inScene ? new GameObject (name) : Engine.Prefab (name);
-				go.transform.position = new Vector3 (0, 1000, 0);
+				go.transform.position = new Vector3 (5000, 0, 0);
 				go.AddComponent<Renderer> ();
+				if (inScene) Panels.Add (go);
 				return objects [(inScene, name)] = go;
 			}
 			if (type == typeof (Transform)) {

@@ -21,6 +21,8 @@ namespace UnityEngine
 		/// <summary>Every exception a script threw, as Unity logs them and goes on.</summary>
 		public static readonly List<Exception> Errors = new List<Exception> ();
 		public static IEnumerable<GameObject> Objects { get { return objects.ToArray (); } }
+		/// <summary>How many scenes have been loaded.</summary>
+		public static int Loads { get; private set; }
 
 		/// <summary>Forgets every object and all frame state (for a fresh start in one process).</summary>
 		public static void Reset ()
@@ -46,6 +48,7 @@ namespace UnityEngine
 			foreach (GameObject go in objects.ToArray ())
 				if (!go.keepOnLoad) DestroyNow (go);
 			Application.loadedLevel = n;
+			Loads++;
 			pendingAwake = new List<Component> ();
 			try {
 				SceneBuilder?.Invoke (n);

@@ -1,0 +1,124 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>Levels 1..70 as the player builds them: start, waves, the road, winning and losing.</summary>
+	public class LevelTests : Harness
+	{
+		static BaseGuaiWu[] Mice () { return Engine.Objects.Select (o => o.GetComponent<BaseGuaiWu> ()).Where (m => m != null).ToArray (); }
+		static Vector3 Panel (string name) { return Object (name).transform.position; }
+		/// <summary>The tap (y from the top) on a world point.</summary>
+		static string Tap (Vector3 world)
+		{
+			Vector3 p = Camera.main.WorldToScreenPoint (world);
+			return "tap " + p.x + " " + (Screen.height - p.y);
+		}
+
+		[Fact]
+		public void Starting_a_level_takes_5_stamina_and_sends_the_first_wave_or_goes_back_without_it ()
+		{
+			Start (("TiLi", 12));
+			Run ("level 16");
+			Assert.Equal (Vector3.zero, Panel ("renwuban"));
+			Run ("press guan016.ONStart");
+			Run ("wait 2");
+			Assert.Equal ("7", Saved ("TiLi"));
+			Assert.NotEqual (Vector3.zero, Panel ("renwuban"));
+			Assert.NotEmpty (Mice ());
+			Start (("TiLi", 4));
+			Run ("level 16");
+			Assert.Contains ("scene 0 loaded", Run ("press guan016.ONStart"));
+		}
+
+		[Fact]
+		public void Mice_turn_on_the_tagged_tiles_and_the_granary_takes_a_life_each ()
+		{
+			Start (("TiLi", 30));
+			Run ("level 16");
+			Run ("press guan016.ONStart");
+			Run ("wait 14");
+			Assert.Contains (Mice (), m => m.transform.position.x == 0 && m.transform.position.y > -20 && m.currentFangXiang == Vector3.down);
+			Assert.Contains (Mice (), m => m.transform.position.y == -20 && m.transform.position.x > 0 && m.currentFangXiang == Vector3.right);
+			Run ("wait 20");
+			Assert.InRange (save.life, 1, 9);
+		}
+
+		[Fact]
+		public void Left_alone_the_level_is_lost_and_replay_loads_it_again ()
+		{
+			Start (("TiLi", 30));
+			Run ("level 16");
+			Run ("press guan016.ONStart");
+			Run ("wait 90");
+			Assert.Equal (0, Panel ("Failure").x);
+			string replay = Run ("press guan016.ONRePlay");
+			Assert.True (replay.Contains ("scene 16 loaded"), replay);
+			Assert.Contains ("scene 0 loaded", Run ("press guan016.ONShangJi"));
+		}
+
+		[Fact]
+		public void Winning_with_lives_left_grades_the_stars_saves_them_once_and_the_map_shows_them ()
+		{
+			Start (("TiLi", 30), ("s16", 1));
+			Run ("level 16");
+			Run ("press guan016.ONStart");
+			save.life = 30;
+			Run ("wait 120");
+			Assert.Equal (0, Panel ("renwuOK").x);
+			Assert.Equal ("3", Saved ("s16"));
+			Assert.Equal ("30", Saved ("TiLi"));
+			Run ("press guan016.ONShangJi");
+			Run ("frames 2");
+			Assert.Equal (3, CustomStars.s16);
+		}
+
+		[Fact]
+		public void A_timed_level_runs_its_clock_out_and_grades_the_kills ()
+		{
+			Start (("TiLi", 30));
+			Run ("level 10");
+			Run ("press guan010.ONStart");
+			save.life = 1000;
+			Run ("wait 120");
+			Assert.Equal (-1, Panel ("Failure").x == 0 ? 0 : -1);
+			Run ("wait 125");
+			Assert.True (Panel ("Failure").x == 0 || Panel ("renwuOK").x == 0);
+			Assert.True (guan010.killAMT > 0);
+		}
+
+		[Fact]
+		public void Escape_pauses_the_mice_and_resume_lets_them_walk_on ()
+		{
+			Start (("TiLi", 30));
+			Run ("level 16");
+			Run ("press guan016.ONStart");
+			Run ("wait 3");
+			Run ("key Escape");
+			Assert.Equal (Vector3.zero, Panel ("zanting"));
+			Vector3 before = Mice () [0].transform.position;
+			Run ("wait 2");
+			Assert.Equal (before, Mice () [0].transform.position);
+			Run ("press guan016.ONjixu");
+			Run ("wait 1");
+			Assert.NotEqual (before, Mice () [0].transform.position);
+		}
+
+		[Fact]
+		public void The_hammer_hits_the_tapped_mouse_for_10_then_cools_down ()
+		{
+			Start (("TiLi", 30));
+			Run ("level 16");
+			Run ("press guan016.ONStart");
+			Run ("wait 3");
+			Run ("tap " + At ("chuiOK"));
+			BaseGuaiWu mouse = Mice () [0];
+			Run (Tap (mouse.transform.position));
+			Run ("frames 2");
+			Assert.True (mouse == null);
+			Run ("wait 6");
+			Assert.DoesNotContain (GUI.Draws, d => d.style == "chuiOK");
+		}
+	}
+}
