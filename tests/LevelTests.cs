@@ -33,6 +33,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Between_waves_a_hole_button_calls_the_next_wave_early ()
+		{
+			Start (("TiLi", 30));
+			Run ("level 16");
+			Run ("press guan016.ONStart");
+			Run ("wait 7");
+			Assert.False (BaseGuaiWu.isChuguai);
+			Assert.Equal (1, BaseController.boCiIndex);
+			Run ("tap " + At ("LOut"));
+			Assert.True (BaseGuaiWu.isChuguai);
+			Run ("wait 1");
+			Assert.True (Mice ().Length > 6);
+		}
+
+		[Fact]
 		public void Mice_turn_on_the_tagged_tiles_and_the_granary_takes_a_life_each ()
 		{
 			Start (("TiLi", 30));
