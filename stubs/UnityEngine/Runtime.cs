@@ -10,11 +10,11 @@ namespace UnityEngine
 	/// <summary>A fixed step of 0.02 s a frame, scaled by timeScale.</summary>
 	public static class Time
 	{
-		public const float Step02 = 0.02f;
+		const float step = 0.02f;
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
 		public static float timeScale = 1f;
-		internal static void Step () { deltaTime = Step02 * timeScale; time += deltaTime; }
+		internal static void Step () { deltaTime = step * timeScale; time += deltaTime; }
 		internal static void Reset () { time = 0; deltaTime = 0; timeScale = 1f; }
 	}
 
@@ -190,7 +190,7 @@ namespace UnityEngine
 		}
 		internal static void Forget (GameObject go)
 		{
-			touching.RemoveWhere (p => p.Item1.gameObject == go || p.Item2.gameObject == go || ReferenceEquals (p.Item1.gameObject, go) || ReferenceEquals (p.Item2.gameObject, go));
+			touching.RemoveWhere (p => ReferenceEquals (p.Item1.gameObject, go) || ReferenceEquals (p.Item2.gameObject, go));
 		}
 	}
 
