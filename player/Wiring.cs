@@ -66,7 +66,7 @@ namespace Player
 			go.AddComponent<Renderer> ();
 			bool sprite = false;
 			foreach (Type t in scripts) {
-				Component c = go.AddComponent (t);
+				go.AddComponent (t);
 				sprite |= t == typeof (aniSprite);
 			}
 			if (!sprite && scripts.Length > 0) go.AddComponent<aniSprite> ();
