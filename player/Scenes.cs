@@ -89,6 +89,8 @@ namespace Player
 			Wiring.Object ("DaChuiShengJi", Vector3.zero, typeof (DaChuiShengJi));
 			Wiring.Object ("ChuanSongOut", new Vector3 (0, 5000, 0));
 			Wiring.Object ("dianF", new Vector3 (0, 5000, 0)).tag = "dianF";
+			Wiring.Preset ["bonus.jiangbao"] = Wiring.Prefab ("jiangbao", typeof (jiangbaodes));
+			Wiring.Object ("bonus", Vector3.zero, typeof (bonusStart), typeof (bonus));
 			Road ();
 			BaseGuaiWu[] guai = Array.ConvertAll (Mice, Mouse);
 			string waves = "guan" + n.ToString ("000");

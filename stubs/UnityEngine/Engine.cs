@@ -164,7 +164,7 @@ namespace UnityEngine
 		{
 			if (c.done) return false;
 			if (c.waitingFor is WaitForSeconds) return Time.time >= c.resumeAt;
-			if (c.waitingFor is WWW www) return www.isDone;
+			if (c.waitingFor is WWW www) return www.Finish ();
 			return true;
 		}
 		internal static void Advance (MonoBehaviour owner, Coroutine c)

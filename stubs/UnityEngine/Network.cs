@@ -40,6 +40,8 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>The frame loop waits for the reply, so it comes the frame after the request, as a fast network's would.</summary>
+		internal bool Finish () { request.Wait (); return true; }
 		public bool isDone { get { return request.IsCompleted; } }
 		public string error { get { return isDone ? request.Result.error : null; } }
 		public string text { get { return isDone ? request.Result.text ?? "" : ""; } }
