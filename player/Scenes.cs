@@ -17,12 +17,13 @@ namespace Player
 			if (n == 0) Menu ();
 			else if (n >= 1 && n <= 70) Level (n);
 			else if (n == 71) Lottery ();
+			else if (n == 72) Challenge ();
 		}
 
 		/// <summary>What the player adds when scene n is loaded.</summary>
 		public static string Note (int n)
 		{
-			return n >= 0 && n <= 71 ? "" : ": that scene is not built by the player yet";
+			return n >= 0 && n <= 72 ? "" : ": that scene is not built by the player yet";
 		}
 
 		static GameObject Common (params Type[] cameraScripts)
@@ -82,25 +83,41 @@ namespace Player
 		/// </summary>
 		static void Level (int n)
 		{
+			string waves = "guan" + n.ToString ("000");
+			Field (waves, Type.GetType (waves + ", Game"));
+			Wiring.Preset ["bonus.jiangbao"] = Wiring.Prefab ("jiangbao", typeof (jiangbaodes));
+			Wiring.Object ("bonus", Vector3.zero, typeof (bonusStart), typeof (bonus));
+		}
+
+		/// <summary>Scene 72, the challenge mode: the level layout run by guanTiaoZhan, its item offers (slot codes 1..10) and the card-draw board (reward kinds 1..4).</summary>
+		static void Challenge ()
+		{
+			Field ("guanTiaoZhan", typeof (guanTiaoZhan)).GetComponent<guanTiaoZhan> ().cards = new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
+			Wiring.Object ("TZCJ01", Vector3.zero, typeof (TZCJ01)).GetComponent<TZCJ01> ().cards = new[] { 1, 2, 3, 4 };
+		}
+
+		/// <summary>What every level holds: the item bar, the road, the holes reading this wave text, and the level's controller.</summary>
+		static GameObject Field (string waves, Type controller)
+		{
 			Items ();
+			GameObject shop = Wiring.Object ("shop", new Vector3 (5000, 0, 0), typeof (Shop));
+			Wiring.Panels.Add (shop);
+			Wiring.Preset ["shop"] = shop;
 			Common (typeof (UIdaoju));
 			Wiring.Object ("GameManager", Vector3.zero, typeof (GameManager));
 			Wiring.Object ("UIPublic", Vector3.zero, typeof (UIPublic));
 			Wiring.Object ("DaChuiShengJi", Vector3.zero, typeof (DaChuiShengJi));
 			Wiring.Object ("ChuanSongOut", new Vector3 (0, 5000, 0));
 			Wiring.Object ("dianF", new Vector3 (0, 5000, 0)).tag = "dianF";
-			Wiring.Preset ["bonus.jiangbao"] = Wiring.Prefab ("jiangbao", typeof (jiangbaodes));
-			Wiring.Object ("bonus", Vector3.zero, typeof (bonusStart), typeof (bonus));
 			Road ();
 			BaseGuaiWu[] guai = Array.ConvertAll (Mice, Mouse);
-			string waves = "guan" + n.ToString ("000");
 			GameObject dong1 = Spawner ("dong1", new Vector3 (-95, 20, 0), 0, 0, guai, waves);
 			GameObject dong2 = Spawner ("dong2", new Vector3 (0, 52, 0), 3, 1, guai, waves);
 			Wiring.Preset ["dong1"] = dong1.transform;
 			Wiring.Preset ["dong2"] = dong2.transform;
 			Wiring.Preset ["dong3"] = dong1.transform;
 			Wiring.Preset ["dong4"] = dong2.transform;
-			Wiring.Object (waves, Vector3.zero, Type.GetType (waves + ", Game"));
+			return Wiring.Object (waves, Vector3.zero, controller);
 		}
 
 		static GameObject Spawner (string name, Vector3 at, int direction, int id, BaseGuaiWu[] guai, string waves)
