@@ -179,7 +179,11 @@ namespace Player
 			}
 		}
 
-		/// <summary>The item bar's prefabs, each with the tag and collider that BaseGuaiWu tests.</summary>
+		/// <summary>
+		/// The item bar's prefabs and their own, each with the tag or name and the collider that
+		/// BaseGuaiWu and the items test (boxes deep enough to meet a mouse at any z); attack
+		/// effects go after 0.3 s (speedskill).
+		/// </summary>
 		static void Items ()
 		{
 			GameObject hammer = Wiring.Prefab ("dachuikill", typeof (hui2));
@@ -195,6 +199,58 @@ namespace Player
 			cross.tag = "szskill";
 			Box (cross.gameObject, 2, 2, 40);
 			Wiring.Preset ["szsha.f"] = cross;
+			Item (typeof (Jiazi), "jiazi", 2);
+			Item (typeof (Jiazilevel), "jiazilevel", 2);
+			Item (typeof (Jiazilevel3), "jiazilevel3", 2);
+			Item (typeof (Jiazilevel4), "jiazilevel4", 2);
+			Item (typeof (shikuai), "shikuai", 2);
+			Item (typeof (eee), "eee", 2);
+			Item (typeof (eeelevel), "eeelevel", 2);
+			Item (typeof (eeelevel3), "eeelevel3", 2);
+			Item (typeof (eeelevel4), "eeelevel4", 2);
+			Item (typeof (projectileEE), "projectileEE", 2);
+			Item (typeof (projectileEEL), "proEEL", 2);
+			Item (typeof (projectileEEL3), "proEEL3", 2);
+			Item (typeof (projectileEEL4), "proEEL4", 2);
+			Item (typeof (projectile), "DQprojectile", 2);
+			Item (typeof (dq), "dq", 2);
+			Item (typeof (jiansu1), "jiansu1", 2);
+			Item (typeof (ciwei), "ciwei", 2);
+			Item (typeof (jxshu), "jxshukill", 2);
+			Item (typeof (ChuanSongIn), "Untagged", 2);
+			Item (typeof (FanWeiJianSu), "Untagged", 4);
+			Item (typeof (FanWeiGongJi), "Untagged", 4);
+			Item (typeof (DuShe), "Untagged", 4);
+			Item (typeof (DuShui), "Untagged", 2);
+			for (int rank = 1; rank <= 4; rank++) {
+				Effect ("FanWeiJianSu.SpeedAttack" + rank, "SpeedAttack" + rank, "Untagged", 52);
+				Effect ("FanWeiGongJi.SpeedAttack" + rank, rank < 4 ? "FWAttack" + rank : "FWAttack4", rank < 4 ? "Untagged" : "FWAttack4", 52);
+				Effect ("DuShui.baozha" + rank, "DuShuiKill" + rank, "Untagged", 12);
+			}
+			foreach (string clear in new[] { "qps01", "qps02" }) {
+				GameObject sweep = Wiring.Prefab (clear, clear == "qps01" ? typeof (qpsha01) : typeof (qpsha02));
+				sweep.tag = "qps";
+				Box (sweep, 240, 4, 40);
+				Wiring.Preset ["UIdaoju." + clear] = sweep;
+			}
+			Wiring.Preset ["UIdaoju.aa"] = new GameObject ("aa") { transform = { position = new Vector3 (0, 70, 0) } }.transform;
+			Wiring.Preset ["UIdaoju.bb"] = new GameObject ("bb") { transform = { position = new Vector3 (0, -70, 0) } }.transform;
+		}
+
+		static void Item (Type script, string tag, float size)
+		{
+			Component item = Wiring.PrefabOf (script);
+			item.tag = tag;
+			Box (item.gameObject, size, size, 40);
+		}
+
+		/// <summary>An attack effect, named as BaseGuaiWu tests it, sized to the tower's reach.</summary>
+		static void Effect (string field, string name, string tag, float size)
+		{
+			GameObject effect = Wiring.Prefab (name, typeof (speedskill));
+			effect.tag = tag;
+			Box (effect, size, size, 40);
+			Wiring.Preset [field] = effect;
 		}
 	}
 }
