@@ -84,6 +84,10 @@ namespace Player
 		static void Level (int n)
 		{
 			string waves = "guan" + n.ToString ("000");
+			// The card each intro level hands out, flying to the card bar.
+			Wiring.Preset ["guan024.szsCard"] = Wiring.Prefab ("szsCard", typeof (szscard));
+			Wiring.Preset ["guan036.qpsCard"] = Wiring.Prefab ("qpsCard", typeof (qpscard));
+			Wiring.Preset ["guan049.CSCard"] = Wiring.Prefab ("CSCard", typeof (CScard));
 			Field (waves, Type.GetType (waves + ", Game"));
 			Wiring.Preset ["bonus.jiangbao"] = Wiring.Prefab ("jiangbao", typeof (jiangbaodes));
 			Wiring.Object ("bonus", Vector3.zero, typeof (bonusStart), typeof (bonus));
@@ -107,7 +111,7 @@ namespace Player
 			Wiring.Object ("GameManager", Vector3.zero, typeof (GameManager));
 			Wiring.Object ("UIPublic", Vector3.zero, typeof (UIPublic));
 			Wiring.Object ("DaChuiShengJi", Vector3.zero, typeof (DaChuiShengJi));
-			Wiring.Object ("ChuanSongOut", new Vector3 (0, 5000, 0));
+			Wiring.Object ("ChuanSongOut", new Vector3 (-90, 20, 0), typeof (ChuanSongOut)).tag = "right";
 			Wiring.Object ("dianF", new Vector3 (0, 5000, 0)).tag = "dianF";
 			Road ();
 			BaseGuaiWu[] guai = Array.ConvertAll (Mice, Mouse);
@@ -199,6 +203,11 @@ namespace Player
 			cross.tag = "szskill";
 			Box (cross.gameObject, 2, 2, 40);
 			Wiring.Preset ["szsha.f"] = cross;
+			for (int rank = 1; rank <= 4; rank++) {
+				Effect ("FanWeiJianSu.SpeedAttack" + rank, "SpeedAttack" + rank, "Untagged", 52);
+				Effect ("FanWeiGongJi.SpeedAttack" + rank, rank < 4 ? "FWAttack" + rank : "FWAttack4", rank < 4 ? "Untagged" : "FWAttack4", 52);
+				Effect ("DuShui.baozha" + rank, "DuShuiKill" + rank, "Untagged", 12);
+			}
 			Item (typeof (Jiazi), "jiazi", 2);
 			Item (typeof (Jiazilevel), "jiazilevel", 2);
 			Item (typeof (Jiazilevel3), "jiazilevel3", 2);
@@ -222,11 +231,6 @@ namespace Player
 			Item (typeof (FanWeiGongJi), "Untagged", 4);
 			Item (typeof (DuShe), "Untagged", 4);
 			Item (typeof (DuShui), "Untagged", 2);
-			for (int rank = 1; rank <= 4; rank++) {
-				Effect ("FanWeiJianSu.SpeedAttack" + rank, "SpeedAttack" + rank, "Untagged", 52);
-				Effect ("FanWeiGongJi.SpeedAttack" + rank, rank < 4 ? "FWAttack" + rank : "FWAttack4", rank < 4 ? "Untagged" : "FWAttack4", 52);
-				Effect ("DuShui.baozha" + rank, "DuShuiKill" + rank, "Untagged", 12);
-			}
 			foreach (string clear in new[] { "qps01", "qps02" }) {
 				GameObject sweep = Wiring.Prefab (clear, clear == "qps01" ? typeof (qpsha01) : typeof (qpsha02));
 				sweep.tag = "qps";

@@ -72,5 +72,156 @@ namespace Tests
 			Assert.True (block == null);
 			Assert.True (mouse.transform.position.x > stopped + 4);
 		}
+
+		/// <summary>Level n started, with the mice of its first wave on their way.</summary>
+		static void Started (int n)
+		{
+			Run ("level " + n);
+			Run ("press guan" + n.ToString ("000") + ".ONStart");
+			Run ("wait 1");
+		}
+		static int Count<T> () where T : Component { return Engine.Objects.Count (o => o.GetComponent<T> () != null); }
+
+		[Fact]
+		public void A_clip_trap_costs_7_gold_and_catches_the_mouse_that_walks_into_it ()
+		{
+			Start (("TiLi", 30));
+			Started (4);
+			BaseGuaiWu mouse = Mice ().First (m => m.transform.position.y == 20);
+			Run ("tap " + At ("jiazi"));
+			Run (Tap (Mathf10 (mouse.transform.position.x + 15), 20));
+			Assert.Equal (63, save.goldcoin);
+			Run ("wait 3");
+			Assert.True (mouse == null);
+		}
+
+		[Fact]
+		public void A_tower_goes_only_on_a_pad_for_its_price_and_hurts_the_mice_in_reach_and_nothing_is_placed_without_the_coins ()
+		{
+			Start (("TiLi", 30));
+			Started (41);
+			Run ("tap " + At ("FWAtk"));
+			Run (Tap (-30, 20));
+			Assert.Equal (0, Count<FanWeiGongJi> ());
+			Run (Tap (40, 0));
+			Assert.Equal (1, Count<FanWeiGongJi> ());
+			Assert.Equal (95, save.goldcoin);
+			float[] health = { 0 };
+			for (int i = 0; i < 15 && health [0] == 0; i++) {
+				Run ("wait 1");
+				health [0] = Mice ().Where (m => m.transform.position.y == -20 && m.transform.position.x > 25).Select (m => 26 - m.xueLiang).DefaultIfEmpty (0).Max ();
+			}
+			Assert.True (health [0] > 0);
+			save.goldcoin = 10;
+			Run ("frames 1");
+			Assert.DoesNotContain (GUI.Draws, d => d.kind == "button" && d.style == "FWAtk");
+			Run ("tap 808 640");
+			Run (Tap (-40, 0));
+			Assert.Equal (1, Count<FanWeiGongJi> ());
+			Assert.Equal (10, save.goldcoin);
+		}
+
+		[Fact]
+		public void A_placed_trap_is_upgraded_for_its_price_and_sold_for_its_refund ()
+		{
+			Start (("TiLi", 30));
+			Started (4);
+			Run ("tap " + At ("jiazi"));
+			Run (Tap (-40, 20));
+			Run (Tap (-40, 19));
+			Run ("tap " + At ("upOK"));
+			Run ("wait 0.5");
+			Assert.Equal (1, Count<Jiazilevel> ());
+			Assert.Equal (0, Count<Jiazi> ());
+			int coins = save.goldcoin;
+			Assert.True (coins < 63);
+			Run (Tap (-40, 19));
+			Run ("tap " + At ("revoke"));
+			Run ("frames 1");
+			Assert.Equal (0, Count<Jiazilevel> ());
+			Assert.True (save.goldcoin > coins);
+		}
+
+		[Fact]
+		public void The_clear_screen_card_takes_20_gems_and_its_sweeps_kill_every_mouse_on_screen ()
+		{
+			Start (("TiLi", 30), ("zs", 25), ("cardopenqps", 1));
+			Playing ();
+			BaseGuaiWu[] mice = Mice ();
+			Assert.NotEmpty (mice);
+			Run ("tap " + At ("card"));
+			Run ("tap " + At ("cardqps"));
+			Run ("frames 1");
+			Assert.Equal ("5", Saved ("zs"));
+			Run ("wait 3");
+			Assert.All (mice, m => Assert.True (m == null));
+		}
+
+		[Fact]
+		public void The_teleport_card_takes_15_gems_and_sends_a_mouse_that_walks_in_back_to_its_exit ()
+		{
+			Start (("TiLi", 30), ("zs", 15), ("cardopenCS", 1));
+			BaseGuaiWu mouse = Playing ();
+			Run ("tap " + At ("card"));
+			Run ("tap " + At ("cardcs"));
+			Run (Tap (-40, 20));
+			Assert.Equal ("0", Saved ("zs"));
+			Run ("wait 6.5");
+			Assert.True (mouse.transform.position.x < -60);
+		}
+
+		[Fact]
+		public void Level_49_hands_out_the_teleport_card_at_its_third_wave ()
+		{
+			Start (("TiLi", 30));
+			Started (49);
+			save.life = 1000;
+			for (int i = 0; i < 300 && guan049.help < 3; i++) Run ("wait 1");
+			Assert.Equal ("1", Saved ("cardopenCS"));
+			Assert.Equal (UIdaoju.priceCS, save.zs);
+			Assert.Equal (Vector3.zero, Object ("helpban").transform.position);
+		}
+
+		[Fact]
+		public void The_first_tutorial_leads_through_a_block_a_clip_trap_and_its_upgrade_then_the_waves_start ()
+		{
+			Start (("TiLi", 30));
+			Run ("level 1");
+			Run ("press guan001.ONStart");
+			Run ("wait 1");
+			Assert.Empty (Mice ());
+			Run ("tap " + At ("shikuai"));
+			Run ("frames 1");
+			Assert.Equal (1, guan001.help);
+			Run (Tap (-30, 20));
+			Assert.Equal (2, guan001.help);
+			Run ("tap " + At ("jiazi"));
+			Run (Tap (-60, 20));
+			Assert.Equal (3, guan001.help);
+			Run (Tap (-60, 19));
+			Assert.Equal (4, guan001.help);
+			Run ("tap " + At ("upOK"));
+			Run ("wait 2");
+			Assert.Equal (6, guan001.help);
+			Assert.NotEmpty (Mice ());
+		}
+
+		[Fact]
+		public void The_shop_opens_in_a_level_sells_a_stamina_pack_for_gems_and_closes ()
+		{
+			Start (("TiLi", 30), ("zs", 5));
+			Started (16);
+			Run ("press UIPublic.ONShopOpen");
+			Assert.Equal (Vector3.zero, Object ("shop").transform.position);
+			Assert.True (save.windowOpen);
+			Run ("press Shop.PlusTLB1");
+			Run ("press Shop.BuyTLB1");
+			Assert.Equal ("1", Saved ("TiLiBao1"));
+			Assert.Equal ("2", Saved ("zs"));
+			Run ("press UIPublic.ONShopClose");
+			Run ("wait 0.5");
+			Assert.NotEqual (Vector3.zero, Object ("shop").transform.position);
+			Assert.False (save.windowOpen);
+		}
 	}
 }
