@@ -79,7 +79,7 @@ namespace Player
 		/// <summary>
 		/// Scenes 1..70, one plain layout for every level: two holes, a road of tiles (z = 1, named
 		/// TD and the ways they lead, tagged with the turn they make) to the granary, tower pads
-		/// (TDW), and the map edge (Destroy) around the screen.
+		/// (TDW), and the map edge (Destroy, tagged dangban, where thrown and fired things stop) around the screen.
 		/// </summary>
 		static void Level (int n)
 		{
@@ -178,6 +178,7 @@ namespace Player
 			}
 			foreach (Rect edge in new[] { new Rect (0, 70, 240, 4), new Rect (0, -70, 240, 4), new Rect (-112, 0, 4, 140), new Rect (112, 0, 4, 140) }) {
 				GameObject d = new GameObject ("Destroy");
+				d.tag = "dangban";
 				d.transform.position = new Vector3 (edge.x, edge.y, 0);
 				Box (d, edge.width, edge.height, 40);
 			}

@@ -135,5 +135,60 @@ namespace Tests
 			Run ("wait 6");
 			Assert.DoesNotContain (GUI.Draws, d => d.style == "chuiOK");
 		}
+
+		/// <summary>Level 4 played to its end with six clip traps on the joined road, and two slowing puddles if asked.</summary>
+		static string Level4 (bool puddles)
+		{
+			Run ("level 4");
+			Run ("press guan004.ONStart");
+			if (puddles)
+				foreach (int x in new[] { -80, -70 }) {
+					Run ("tap " + At ("jiansu"));
+					Run (Tap (new Vector3 (x, 20, 0)));
+				}
+			foreach (Vector3 at in new[] { new Vector3 (0, 10, 0), new Vector3 (0, 0, 0), new Vector3 (0, -10, 0), new Vector3 (10, -20, 0), new Vector3 (20, -20, 0), new Vector3 (30, -20, 0) }) {
+				Run ("tap " + At ("jiazi"));
+				Run (Tap (at));
+			}
+			Run ("wait 120");
+			Assert.Equal ("10", Object ("UIPublic").GetComponent<UIPublic> ().life.text);
+			return Saved ("s4");
+		}
+
+		[Fact]
+		public void An_objective_level_gives_its_third_star_only_for_its_own_goal ()
+		{
+			Start (("TiLi", 30));
+			Assert.Equal ("2", Level4 (false));
+			Start (("TiLi", 30));
+			Assert.Equal ("3", Level4 (true));
+		}
+
+		[Fact]
+		public void The_hammer_panel_gives_a_trial_of_the_next_rank_and_sells_the_upgrade_for_100_gems ()
+		{
+			Start (("TiLi", 30), ("zs", 100));
+			Run ("level 41");
+			Run ("press guan041.ONStart");
+			Run ("wait 3");
+			// The top edge of the rank-up button, clear of the hammer button it overlaps.
+			Rect up = GUI.Draws.First (d => d.style == "dachuiUP").rect;
+			Run ("tap " + (up.x + up.width / 2) + " " + (up.y + 5));
+			Assert.Equal (Vector3.zero, Panel ("RankUP"));
+			Run ("press DaChuiShengJi.Onshishi");
+			Assert.NotEqual (Vector3.zero, Panel ("RankUP"));
+			Run ("tap " + At ("chuiOK"));
+			huangshu mouse = Mice ().OfType<huangshu> ().First ();
+			Assert.True (mouse.xueLiang > 20);
+			Run (Tap (mouse.transform.position));
+			Run ("frames 2");
+			Assert.True (mouse == null);
+			Run ("press DaChuiShengJi.ONRankUP1");
+			Assert.Equal ("2", Saved ("DaChuiRank"));
+			Assert.Equal ("0", Saved ("zs"));
+			Run ("press DaChuiShengJi.ONRankUP2");
+			Assert.Equal (Vector3.zero, Panel ("TiShiBan"));
+			Assert.Equal (2, save.DaChuiRank);
+		}
 	}
 }
