@@ -88,7 +88,10 @@ namespace Player
 			Wiring.Preset ["guan024.szsCard"] = Wiring.Prefab ("szsCard", typeof (szscard));
 			Wiring.Preset ["guan036.qpsCard"] = Wiring.Prefab ("qpsCard", typeof (qpscard));
 			Wiring.Preset ["guan049.CSCard"] = Wiring.Prefab ("CSCard", typeof (CScard));
+			Wiring.Preset ["guan011.xiaoheiController"] = Wiring.Prefab ("xiaoheiController", typeof (xiaoheiController));
+			Wiring.Preset ["guan011.xiaohei1"] = Wiring.Prefab ("xiaohei1", typeof (xiaohei1));
 			Field (waves, Type.GetType (waves + ", Game"));
+			Extras (n);
 			Wiring.Preset ["bonus.jiangbao"] = Wiring.Prefab ("jiangbao", typeof (jiangbaodes));
 			Wiring.Object ("bonus", Vector3.zero, typeof (bonusStart), typeof (bonus));
 		}
@@ -112,8 +115,9 @@ namespace Player
 			Wiring.Object ("UIPublic", Vector3.zero, typeof (UIPublic));
 			Wiring.Object ("DaChuiShengJi", Vector3.zero, typeof (DaChuiShengJi));
 			Wiring.Object ("ChuanSongOut", new Vector3 (-90, 20, 0), typeof (ChuanSongOut)).tag = "right";
-			Wiring.Object ("dianF", new Vector3 (0, 5000, 0)).tag = "dianF";
+			Wiring.Object ("dianF", new Vector3 (0, 5000, 0));
 			Road ();
+			Drops ();
 			BaseGuaiWu[] guai = Array.ConvertAll (Mice, Mouse);
 			GameObject dong1 = Spawner ("dong1", new Vector3 (-95, 20, 0), 0, 0, guai, waves);
 			GameObject dong2 = Spawner ("dong2", new Vector3 (0, 52, 0), 3, 1, guai, waves);
@@ -122,6 +126,75 @@ namespace Player
 			Wiring.Preset ["dong3"] = dong1.transform;
 			Wiring.Preset ["dong4"] = dong2.transform;
 			return Wiring.Object (waves, Vector3.zero, controller);
+		}
+
+		/// <summary>What the mice spawn and drop: the lucky bag (row values 1..7), the heal and speed-up areas, the shield.</summary>
+		static void Drops ()
+		{
+			baodai bag = Wiring.Prefab ("baodai", typeof (baodai)).GetComponent<baodai> ();
+			bag.cards = new[] { 1, 2, 3, 4, 5, 6, 7 };
+			Wiring.Preset ["baodai"] = bag.gameObject;
+			Effect ("chanchu02.liveskill", "liveskill", "liveskill", 30);
+			Effect ("xiezi02.speedskill", "speedskill", "speedskill", 30);
+			GameObject shield = Wiring.Prefab ("dun", typeof (GuoGai));
+			shield.tag = "dun";
+			Box (shield, 4, 4, 40);
+			Wiring.Preset ["DunPaiShu.dun"] = shield;
+			Wiring.Preset ["xiaoheiController.xiaohei"] = Wiring.Prefab ("xiaohei", typeof (xiaohei));
+			Wiring.Preset ["qiuyin1.zs"] = Wiring.Prefab ("zs", typeof (zs));
+		}
+
+		/// <summary>
+		/// The field extras: earth blocks in the levels of the digging mouse (011, 032, 053), the bonus critters of 012 and 013, hidden
+		/// blocks beside the road (a chest and a heater) in 013, 014 and 018, and in 028 the two
+		/// hidden ends of the electric beam across the road at x = -20 (a firecracker at (-20, 20)
+		/// reveals them).
+		/// </summary>
+		static void Extras (int n)
+		{
+			if (n == 12 || n == 13) Wiring.Object ("xiaoheiController", Vector3.zero, typeof (xiaoheiController));
+			if (n == 13 || n == 14 || n == 18) {
+				Wiring.Preset ["YinCang.baoxiang"] = Wiring.Prefab ("baoxiang", typeof (baoxiang));
+				GameObject heater = Wiring.Prefab ("nuanqiU", typeof (nuanqi));
+				heater.tag = "up";
+				Wiring.Preset ["YinCang.nuanqiU"] = heater;
+				Hidden (new Vector3 (-20, 30, 1), YinCang.State.baoxiang);
+				Hidden (new Vector3 (-20, 10, 1), YinCang.State.nuanqiU);
+			}
+			if (n == 11 || n == 32 || n == 53) {
+				Earth ("tukuai", typeof (tukuai), 30);
+				Earth ("tukuaiIsDone", typeof (tukuaiIsDone), 0);
+			}
+			if (n == 28) {
+				dianZ start = Wiring.Prefab ("dianZ", typeof (dianZ)).GetComponent<dianZ> ();
+				start.pos.position = new Vector3 (0, -10, 0);
+				GameObject beam = Wiring.Prefab ("dian", typeof (dian));
+				beam.tag = "dian";
+				Box (beam, 2, 20, 40);
+				start.dian = beam;
+				Wiring.Preset ["YinCang.dz"] = start;
+				GameObject end = Wiring.Prefab ("dianf");
+				end.tag = "dianF";
+				Wiring.Preset ["YinCang.dianf"] = end;
+				GameObject.Find ("dianF").transform.position = new Vector3 (-20, 10, 0);
+				Hidden (new Vector3 (-20, 30, 1), YinCang.State.zheng);
+				Hidden (new Vector3 (-20, 10, 1), YinCang.State.fu);
+			}
+		}
+
+		/// <summary>An earth block on hole 2's road, where the digging mouse comes (z = 0: the placing rays start inside it and pass).</summary>
+		static void Earth (string tag, Type script, float y)
+		{
+			GameObject block = Wiring.Object (tag, new Vector3 (0, y, 0), script);
+			block.tag = tag;
+			Box (block, 2, 2, 2);
+		}
+
+		static void Hidden (Vector3 at, YinCang.State reveals)
+		{
+			GameObject block = Wiring.Object ("YinCang", at, typeof (YinCang));
+			block.GetComponent<YinCang> ().state = reveals;
+			Box (block, 4, 4, 40);
 		}
 
 		static GameObject Spawner (string name, Vector3 at, int direction, int id, BaseGuaiWu[] guai, string waves)
@@ -163,6 +236,11 @@ namespace Player
 		{
 			for (int x = -90; x < 0; x += 10) Tile ("TDRL", "Untagged", x, 20);
 			for (int y = 40; y > 20; y -= 10) Tile ("TDUD", "Untagged", 0, y);
+			// Where DiShu looks out: a marker between two tiles, met over the tile at (0, 40).
+			GameObject lookout = new GameObject ("out");
+			lookout.tag = "out";
+			lookout.transform.position = new Vector3 (0, 35, 0);
+			Box (lookout, 2, 8, 1);
 			Tile ("TDURDL", "B", 0, 20);
 			for (int y = 10; y > -20; y -= 10) Tile ("TDUD", "Untagged", 0, y);
 			Tile ("TDUR", "R", 0, -20);
@@ -204,6 +282,9 @@ namespace Player
 			cross.tag = "szskill";
 			Box (cross.gameObject, 2, 2, 40);
 			Wiring.Preset ["szsha.f"] = cross;
+			projectileSZS heat = Wiring.Prefab ("nuanqiKill", typeof (projectileSZS)).GetComponent<projectileSZS> ();
+			Box (heat.gameObject, 2, 2, 40);
+			Wiring.Preset ["nuanqi.f"] = heat;
 			for (int rank = 1; rank <= 4; rank++) {
 				Effect ("FanWeiJianSu.SpeedAttack" + rank, "SpeedAttack" + rank, "Untagged", 52);
 				Effect ("FanWeiGongJi.SpeedAttack" + rank, rank < 4 ? "FWAttack" + rank : "FWAttack4", rank < 4 ? "Untagged" : "FWAttack4", 52);

@@ -104,10 +104,11 @@ public class BaseGuaiWu : MonoBehaviour
 		dd,       // 蛋蛋
 		outLook,  // 出怪
 		stop,     // 停止
-		idle,
-		normal,
-		baiYao,
 		kong,
+		// The kinds' own names for walking: their code walks, attacks and looks out in these.
+		idle = walk,
+		normal = walk,
+		baiYao = walk,
 	}
 
 	public State state;

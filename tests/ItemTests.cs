@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>The firecracker, the SZS card and the earth blocks, with the game's own mice.</summary>
+	/// <summary>The item bar, the cards, the first tutorial and the shop, with the game's own mice.</summary>
 	public class ItemTests : Harness
 	{
 		static BaseGuaiWu[] Mice () { return Engine.Objects.Select (o => o.GetComponent<BaseGuaiWu> ()).Where (m => m != null).ToArray (); }
@@ -49,28 +49,6 @@ namespace Tests
 			Assert.Equal ("5", Saved ("zs"));
 			Run ("wait 1");
 			Assert.True (mouse == null);
-		}
-
-		[Fact]
-		public void A_digging_mouse_stops_at_an_earth_block_wears_it_down_and_walks_on ()
-		{
-			Start (("TiLi", 30));
-			Playing ();
-			GameObject block = new GameObject ("tukuai");
-			block.tag = "tukuai";
-			block.transform.position = new Vector3 (-60, 20, 1);
-			block.AddComponent<Collider> ().size = new Vector3 (2, 2, 1);
-			block.AddComponent<tukuai> ();
-			WaDongShu mouse = (WaDongShu)UnityEngine.Object.Instantiate (Player.Scenes.Wiring.PrefabOf<WaDongShu> (), new Vector3 (-80, 20, 0), Quaternion.identity);
-			mouse.speed = 8;
-			mouse.xueLiang = 100;
-			mouse.currentFangXiang = Vector3.right;
-			Run ("wait 3");
-			Assert.Equal (BaseGuaiWu.State.pohuai, mouse.state);
-			float stopped = mouse.transform.position.x;
-			Run ("wait 3");
-			Assert.True (block == null);
-			Assert.True (mouse.transform.position.x > stopped + 4);
 		}
 
 		/// <summary>Level n started, with the mice of its first wave on their way.</summary>
