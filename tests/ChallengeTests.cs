@@ -7,11 +7,6 @@ namespace Tests
 	/// <summary>C1: the challenge mode (scene 72) as the player builds it.</summary>
 	public class ChallengeTests : Harness
 	{
-		static string Tap (Vector3 world)
-		{
-			Vector3 p = Camera.main.WorldToScreenPoint (world);
-			return "tap " + p.x + " " + (Screen.height - p.y);
-		}
 
 		[Fact]
 		public void A_run_takes_5_stamina_the_boss_falls_the_card_draw_pays_and_the_best_level_is_saved ()

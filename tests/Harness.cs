@@ -48,6 +48,13 @@ namespace Tests
 			return Engine.Objects.Select (go => go.GetComponent<T> ()).FirstOrDefault (c => c != null);
 		}
 		protected static GameObject Object (string name) { return GameObject.Find (name); }
+		protected static BaseGuaiWu[] Mice () { return Engine.Objects.Select (o => o.GetComponent<BaseGuaiWu> ()).Where (m => m != null).ToArray (); }
+		/// <summary>The tap (y from the top) on a world point.</summary>
+		protected static string Tap (Vector3 world)
+		{
+			Vector3 p = Camera.main.WorldToScreenPoint (world);
+			return "tap " + p.x + " " + (Screen.height - p.y);
+		}
 		/// <summary>The centre of the first drawn button or texture whose text or name is this.</summary>
 		protected static string At (string text)
 		{

@@ -7,12 +7,7 @@ namespace Tests
 	/// <summary>The item bar, the cards, the first tutorial and the shop, with the game's own mice.</summary>
 	public class ItemTests : Harness
 	{
-		static BaseGuaiWu[] Mice () { return Engine.Objects.Select (o => o.GetComponent<BaseGuaiWu> ()).Where (m => m != null).ToArray (); }
-		static string Tap (float x, float y)
-		{
-			Vector3 p = Camera.main.WorldToScreenPoint (new Vector3 (x, y, 0));
-			return "tap " + p.x + " " + (Screen.height - p.y);
-		}
+		static string Tap (float x, float y) { return Tap (new Vector3 (x, y, 0)); }
 		/// <summary>Level 16 started, with its first mouse out of hole 1.</summary>
 		static BaseGuaiWu Playing ()
 		{

@@ -7,14 +7,7 @@ namespace Tests
 	/// <summary>Levels 1..70 as the player builds them: start, waves, the road, winning and losing.</summary>
 	public class LevelTests : Harness
 	{
-		static BaseGuaiWu[] Mice () { return Engine.Objects.Select (o => o.GetComponent<BaseGuaiWu> ()).Where (m => m != null).ToArray (); }
 		static Vector3 Panel (string name) { return Object (name).transform.position; }
-		/// <summary>The tap (y from the top) on a world point.</summary>
-		static string Tap (Vector3 world)
-		{
-			Vector3 p = Camera.main.WorldToScreenPoint (world);
-			return "tap " + p.x + " " + (Screen.height - p.y);
-		}
 
 		[Fact]
 		public void Starting_a_level_takes_5_stamina_and_sends_the_first_wave_or_goes_back_without_it ()

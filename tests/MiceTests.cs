@@ -7,11 +7,6 @@ namespace Tests
 	/// <summary>G14, G15: each kind of mouse in a level whose waves hold it, and the field extras.</summary>
 	public class MiceTests : Harness
 	{
-		static string Tap (Vector3 world)
-		{
-			Vector3 p = Camera.main.WorldToScreenPoint (world);
-			return "tap " + p.x + " " + (Screen.height - p.y);
-		}
 		/// <summary>Level n started with lives to spare.</summary>
 		void Play (int n)
 		{
@@ -167,9 +162,13 @@ namespace Tests
 			Run ("press guanTiaoZhan.ONStart1");
 			save.life = 100;
 			SS01 boss = Until<SS01> ();
-			for (int i = 0; i < 300 && boss != null; i++) Run ("frames 10");
+			int before = save.life;
+			for (int i = 0; i < 6000 && boss != null; i++) {
+				before = save.life;
+				Run ("frames 1");
+			}
 			Assert.True (boss == null);
-			Assert.True (save.life <= 90);
+			Assert.Equal (before - 10, save.life);
 		}
 
 		[Fact]
