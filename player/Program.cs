@@ -130,17 +130,23 @@ namespace Player
 			return "no " + type + " in this scene\n";
 		}
 
-		/// <summary>What the last frame drew, each uGUI panel on screen, then each uGUI Text that is on.</summary>
+		/// <summary>What the last frame drew, each uGUI panel on screen, then each uGUI Text that is on, on a script near the camera.</summary>
 		public static string Show ()
 		{
 			string s = string.Concat (GUI.Draws.Select (d => d + "\n"));
-			Camera camera = Camera.main;
 			foreach (GameObject panel in Scenes.Wiring.Panels)
-				if (panel != null && camera != null && Math.Abs (panel.transform.position.x - camera.transform.position.x) < 100 && Math.Abs (panel.transform.position.y - camera.transform.position.y) < 60)
-					s += "panel " + panel.name + " on screen\n";
+				if (panel != null && OnScreen (panel)) s += "panel " + panel.name + " on screen\n";
 			foreach (var t in Scenes.Wiring.Texts)
-				if (t.Value.enabled && t.Value.text.Length > 0) s += "text " + t.Key + " \"" + t.Value.text + "\"\n";
+				if (t.Value.enabled && t.Value.text.Length > 0 && OnScreen (Scenes.Wiring.Owners [t.Value].gameObject))
+					s += "text " + t.Key + " \"" + t.Value.text + "\"\n";
 			return s;
+		}
+
+		/// <summary>Near the camera: a panel moved off screen (far along x or y) is not.</summary>
+		static bool OnScreen (GameObject go)
+		{
+			Camera camera = Camera.main;
+			return camera == null || Math.Abs (go.transform.position.x - camera.transform.position.x) < 100 && Math.Abs (go.transform.position.y - camera.transform.position.y) < 60;
 		}
 
 		public static string Objects ()

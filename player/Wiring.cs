@@ -22,6 +22,8 @@ namespace Player
 		public readonly List<GameObject> Panels = new List<GameObject> ();
 		/// <summary>Every uGUI Text placed, by "Owner.field", for the player's show command.</summary>
 		public readonly List<KeyValuePair<string, Text>> Texts = new List<KeyValuePair<string, Text>> ();
+		/// <summary>The script whose field each Text fills: its panel is where the Text shows.</summary>
+		public readonly Dictionary<Text, Component> Owners = new Dictionary<Text, Component> ();
 
 		/// <summary>What the scene table sets, by "Script.field" or by field name alone; Fill uses it before a placeholder.</summary>
 		public readonly Dictionary<string, UnityEngine.Object> Preset = new Dictionary<string, UnityEngine.Object> ();
@@ -109,7 +111,10 @@ namespace Player
 				GameObject holder = Engine.Prefab (owner.GetType ().Name + "." + name);
 				Component c = holder.AddComponent (type);
 				if (c is Button b) b.image = holder.AddComponent<Image> ();
-				if (c is Text text) Texts.Add (new KeyValuePair<string, Text> (holder.name, text));
+				if (c is Text text) {
+					Texts.Add (new KeyValuePair<string, Text> (holder.name, text));
+					Owners [text] = owner;
+				}
 				return c;
 			}
 			if (type.Assembly == game && typeof (Component).IsAssignableFrom (type)) return PrefabOf (type);
