@@ -88,6 +88,8 @@ namespace Player
 			Wiring.Preset ["guan024.szsCard"] = Wiring.Prefab ("szsCard", typeof (szscard));
 			Wiring.Preset ["guan036.qpsCard"] = Wiring.Prefab ("qpsCard", typeof (qpscard));
 			Wiring.Preset ["guan049.CSCard"] = Wiring.Prefab ("CSCard", typeof (CScard));
+			Wiring.Preset ["guan009.jxscard"] = Wiring.Prefab ("jxscard", typeof (jxscard));
+			Wiring.Preset ["xiaoheiController.xiaohei"] = Wiring.Prefab ("xiaohei", typeof (xiaohei));
 			Wiring.Preset ["guan011.xiaoheiController"] = Wiring.Prefab ("xiaoheiController", typeof (xiaoheiController));
 			Wiring.Preset ["guan011.xiaohei1"] = Wiring.Prefab ("xiaohei1", typeof (xiaohei1));
 			Field (waves, Type.GetType (waves + ", Game"));
@@ -140,8 +142,6 @@ namespace Player
 			shield.tag = "dun";
 			Box (shield, 4, 4, 40);
 			Wiring.Preset ["DunPaiShu.dun"] = shield;
-			Wiring.Preset ["xiaoheiController.xiaohei"] = Wiring.Prefab ("xiaohei", typeof (xiaohei));
-			Wiring.Preset ["qiuyin1.zs"] = Wiring.Prefab ("zs", typeof (zs));
 		}
 
 		/// <summary>

@@ -156,6 +156,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Level_9_hands_out_the_saw_card_and_its_tutorial_leads_to_a_saw_that_kills_the_mice_it_meets ()
+		{
+			Start (("TiLi", 30));
+			Started (9);
+			save.life = 1000;
+			for (int i = 0; i < 300 && guan009.help < 2; i++) Run ("wait 1");
+			Assert.True (UIPublic.zanting);
+			Run ("tap " + At ("card"));
+			Run ("tap " + At ("cardjxs"));
+			Run ("frames 1");
+			Assert.Equal (4, guan009.help);
+			BaseGuaiWu mouse = Mice ().First (m => m.transform.position.y == 20);
+			Run (Tap (Mathf10 (mouse.transform.position.x) + 20, 20));
+			Assert.Equal (5, guan009.help);
+			Assert.False (UIPublic.zanting);
+			Run ("wait 1");
+			Assert.True (mouse == null);
+		}
+
+		[Fact]
 		public void The_first_tutorial_leads_through_a_block_a_clip_trap_and_its_upgrade_then_the_waves_start ()
 		{
 			Start (("TiLi", 30));
