@@ -136,12 +136,9 @@ namespace Player
 			baodai bag = Wiring.Prefab ("baodai", typeof (baodai)).GetComponent<baodai> ();
 			bag.cards = new[] { 1, 2, 3, 4, 5, 6, 7 };
 			Wiring.Preset ["baodai"] = bag.gameObject;
-			Effect ("chanchu02.liveskill", "liveskill", "liveskill", 30);
-			Effect ("xiezi02.speedskill", "speedskill", "speedskill", 30);
-			GameObject shield = Wiring.Prefab ("dun", typeof (GuoGai));
-			shield.tag = "dun";
-			Box (shield, 4, 4, 40);
-			Wiring.Preset ["DunPaiShu.dun"] = shield;
+			Made ("chanchu02.liveskill", "liveskill", typeof (speedskill), "liveskill", 30, 30);
+			Made ("xiezi02.speedskill", "speedskill", typeof (speedskill), "speedskill", 30, 30);
+			Made ("DunPaiShu.dun", "dun", typeof (GuoGai), "dun", 4, 4);
 		}
 
 		/// <summary>
@@ -166,12 +163,9 @@ namespace Player
 				Earth ("tukuaiIsDone", typeof (tukuaiIsDone), 0);
 			}
 			if (n == 28) {
+				Made ("dianZ.dian", "dian", typeof (dian), "dian", 2, 20);
 				dianZ start = Wiring.Prefab ("dianZ", typeof (dianZ)).GetComponent<dianZ> ();
 				start.pos.position = new Vector3 (0, -10, 0);
-				GameObject beam = Wiring.Prefab ("dian", typeof (dian));
-				beam.tag = "dian";
-				Box (beam, 2, 20, 40);
-				start.dian = beam;
 				Wiring.Preset ["YinCang.dz"] = start;
 				GameObject end = Wiring.Prefab ("dianf");
 				end.tag = "dianF";
@@ -264,31 +258,19 @@ namespace Player
 
 		/// <summary>
 		/// The item bar's prefabs and their own, each with the tag or name and the collider that
-		/// BaseGuaiWu and the items test (boxes deep enough to meet a mouse at any z); attack
-		/// effects go after 0.3 s (speedskill).
+		/// BaseGuaiWu and the items test (boxes deep enough to meet a mouse at any z).
 		/// </summary>
 		static void Items ()
 		{
-			GameObject hammer = Wiring.Prefab ("dachuikill", typeof (hui2));
-			hammer.tag = "dachui";
-			Box (hammer, 10, 10, 40);
-			Wiring.Preset ["UIdaoju.dachuikill"] = hammer;
-			projectile burst = Wiring.Prefab ("baozha", typeof (projectile)).GetComponent<projectile> ();
-			burst.tag = "projectile";
-			burst.hurt = 30;
-			Box (burst.gameObject, 24, 24, 40);
-			Wiring.Preset ["baozhu.baozha"] = burst;
-			projectileSZS cross = Wiring.Prefab ("szskill", typeof (projectileSZS)).GetComponent<projectileSZS> ();
-			cross.tag = "szskill";
-			Box (cross.gameObject, 2, 2, 40);
-			Wiring.Preset ["szsha.f"] = cross;
-			projectileSZS heat = Wiring.Prefab ("nuanqiKill", typeof (projectileSZS)).GetComponent<projectileSZS> ();
-			Box (heat.gameObject, 2, 2, 40);
-			Wiring.Preset ["nuanqi.f"] = heat;
+			Made ("UIdaoju.dachuikill", "dachuikill", typeof (hui2), "dachui", 10, 10);
+			Made ("baozhu.baozha", "baozha", typeof (projectile), "projectile", 24, 24).GetComponent<projectile> ().hurt = 30;
+			Made ("szsha.f", "szskill", typeof (projectileSZS), "szskill", 2, 2);
+			Made ("nuanqi.f", "nuanqiKill", typeof (projectileSZS), "Untagged", 2, 2);
+			// The towers' attack areas, sized to their reach; they go after 0.3 s (speedskill).
 			for (int rank = 1; rank <= 4; rank++) {
-				Effect ("FanWeiJianSu.SpeedAttack" + rank, "SpeedAttack" + rank, "Untagged", 52);
-				Effect ("FanWeiGongJi.SpeedAttack" + rank, rank < 4 ? "FWAttack" + rank : "FWAttack4", rank < 4 ? "Untagged" : "FWAttack4", 52);
-				Effect ("DuShui.baozha" + rank, "DuShuiKill" + rank, "Untagged", 12);
+				Made ("FanWeiJianSu.SpeedAttack" + rank, "SpeedAttack" + rank, typeof (speedskill), "Untagged", 52, 52);
+				Made ("FanWeiGongJi.SpeedAttack" + rank, "FWAttack" + rank, typeof (speedskill), rank < 4 ? "Untagged" : "FWAttack4", 52, 52);
+				Made ("DuShui.baozha" + rank, "DuShuiKill" + rank, typeof (speedskill), "Untagged", 12, 12);
 			}
 			Item (typeof (Jiazi), "jiazi", 2);
 			Item (typeof (Jiazilevel), "jiazilevel", 2);
@@ -313,12 +295,8 @@ namespace Player
 			Item (typeof (FanWeiGongJi), "Untagged", 4);
 			Item (typeof (DuShe), "Untagged", 4);
 			Item (typeof (DuShui), "Untagged", 2);
-			foreach (string clear in new[] { "qps01", "qps02" }) {
-				GameObject sweep = Wiring.Prefab (clear, clear == "qps01" ? typeof (qpsha01) : typeof (qpsha02));
-				sweep.tag = "qps";
-				Box (sweep, 240, 4, 40);
-				Wiring.Preset ["UIdaoju." + clear] = sweep;
-			}
+			Made ("UIdaoju.qps01", "qps01", typeof (qpsha01), "qps", 240, 4);
+			Made ("UIdaoju.qps02", "qps02", typeof (qpsha02), "qps", 240, 4);
 			Wiring.Preset ["UIdaoju.aa"] = new GameObject ("aa") { transform = { position = new Vector3 (0, 70, 0) } }.transform;
 			Wiring.Preset ["UIdaoju.bb"] = new GameObject ("bb") { transform = { position = new Vector3 (0, -70, 0) } }.transform;
 		}
@@ -330,13 +308,14 @@ namespace Player
 			Box (item.gameObject, size, size, 40);
 		}
 
-		/// <summary>An attack effect, named as BaseGuaiWu tests it, sized to the tower's reach.</summary>
-		static void Effect (string field, string name, string tag, float size)
+		/// <summary>A prefab holding this script, named and tagged as the scripts test it, with a box deep enough to meet a mouse at any z, set for this field.</summary>
+		static GameObject Made (string field, string name, Type script, string tag, float x, float y)
 		{
-			GameObject effect = Wiring.Prefab (name, typeof (speedskill));
-			effect.tag = tag;
-			Box (effect, size, size, 40);
-			Wiring.Preset [field] = effect;
+			GameObject go = Wiring.Prefab (name, script);
+			go.tag = tag;
+			Box (go, x, y, 40);
+			Wiring.Preset [field] = go;
+			return go;
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace Player
 		/// <summary>The script whose field each Text fills: its panel is where the Text shows.</summary>
 		public readonly Dictionary<Text, Component> Owners = new Dictionary<Text, Component> ();
 
-		/// <summary>What the scene table sets, by "Script.field" or by field name alone; Fill uses it before a placeholder.</summary>
+		/// <summary>What the scene table sets, by "Script.field" or by field name alone (a prefab's GameObject also serves a field of its script's type); Fill uses it before a placeholder.</summary>
 		public readonly Dictionary<string, UnityEngine.Object> Preset = new Dictionary<string, UnityEngine.Object> ();
 
 		static readonly Assembly game = typeof (BaseGuaiWu).Assembly;
@@ -83,8 +83,9 @@ namespace Player
 					if (f.FieldType.IsArray || !typeof (UnityEngine.Object).IsAssignableFrom (f.FieldType)) continue;
 					if ((UnityEngine.Object)f.GetValue (c) != null) continue;
 					UnityEngine.Object set;
-					object value = (Preset.TryGetValue (t.Name + "." + f.Name, out set) || Preset.TryGetValue (f.Name, out set)) && f.FieldType.IsInstanceOfType (set)
-						? set : Placeholder (f.FieldType, f.Name, c, inScene);
+					if ((Preset.TryGetValue (t.Name + "." + f.Name, out set) || Preset.TryGetValue (f.Name, out set)) && set is GameObject holder && f.FieldType.IsSubclassOf (typeof (Component)))
+						set = holder.GetComponent (f.FieldType.Name);
+					object value = set != null && f.FieldType.IsInstanceOfType (set) ? set : Placeholder (f.FieldType, f.Name, c, inScene);
 					if (value != null) f.SetValue (c, value);
 				}
 		}
