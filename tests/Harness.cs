@@ -48,6 +48,12 @@ namespace Tests
 			return Engine.Objects.Select (go => go.GetComponent<T> ()).FirstOrDefault (c => c != null);
 		}
 		protected static GameObject Object (string name) { return GameObject.Find (name); }
+		/// <summary>Loads level n and presses its start button; answers what the press printed.</summary>
+		protected static string Open (int n)
+		{
+			Run ("level " + n);
+			return Run ("press guan" + n.ToString ("000") + ".ONStart");
+		}
 		protected static BaseGuaiWu[] Mice () { return Engine.Objects.Select (o => o.GetComponent<BaseGuaiWu> ()).Where (m => m != null).ToArray (); }
 		/// <summary>The tap (y from the top) on a world point.</summary>
 		protected static string Tap (Vector3 world)

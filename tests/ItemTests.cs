@@ -11,9 +11,7 @@ namespace Tests
 		/// <summary>Level 16 started, with its first mouse out of hole 1.</summary>
 		static BaseGuaiWu Playing ()
 		{
-			Run ("level 16");
-			Run ("press guan016.ONStart");
-			Run ("wait 1");
+			Started (16);
 			return Mice ().First (m => m.transform.position.y == 20);
 		}
 
@@ -49,8 +47,7 @@ namespace Tests
 		/// <summary>Level n started, with the mice of its first wave on their way.</summary>
 		static void Started (int n)
 		{
-			Run ("level " + n);
-			Run ("press guan" + n.ToString ("000") + ".ONStart");
+			Open (n);
 			Run ("wait 1");
 		}
 		static int Count<T> () where T : Component { return Engine.Objects.Count (o => o.GetComponent<T> () != null); }
@@ -179,8 +176,7 @@ namespace Tests
 		public void The_first_tutorial_leads_through_a_block_a_clip_trap_and_its_upgrade_then_the_waves_start ()
 		{
 			Start (("TiLi", 30));
-			Run ("level 1");
-			Run ("press guan001.ONStart");
+			Open (1);
 			Run ("wait 1");
 			Assert.Empty (Mice ());
 			Run ("tap " + At ("shikuai"));

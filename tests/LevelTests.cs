@@ -21,16 +21,14 @@ namespace Tests
 			Assert.NotEqual (Vector3.zero, Panel ("renwuban"));
 			Assert.NotEmpty (Mice ());
 			Start (("TiLi", 4));
-			Run ("level 16");
-			Assert.Contains ("scene 0 loaded", Run ("press guan016.ONStart"));
+			Assert.Contains ("scene 0 loaded", Open (16));
 		}
 
 		[Fact]
 		public void Between_waves_a_hole_button_calls_the_next_wave_early ()
 		{
 			Start (("TiLi", 30));
-			Run ("level 16");
-			Run ("press guan016.ONStart");
+			Open (16);
 			Run ("wait 7");
 			Assert.False (BaseGuaiWu.isChuguai);
 			Assert.Equal (1, BaseController.boCiIndex);
@@ -44,8 +42,7 @@ namespace Tests
 		public void Mice_turn_on_the_tagged_tiles_and_the_granary_takes_a_life_each ()
 		{
 			Start (("TiLi", 30));
-			Run ("level 16");
-			Run ("press guan016.ONStart");
+			Open (16);
 			Run ("wait 14");
 			Assert.Contains (Mice (), m => m.transform.position.x == 0 && m.transform.position.y > -20 && m.currentFangXiang == Vector3.down);
 			Assert.Contains (Mice (), m => m.transform.position.y == -20 && m.transform.position.x > 0 && m.currentFangXiang == Vector3.right);
@@ -57,8 +54,7 @@ namespace Tests
 		public void Left_alone_the_level_is_lost_and_replay_loads_it_again ()
 		{
 			Start (("TiLi", 30));
-			Run ("level 16");
-			Run ("press guan016.ONStart");
+			Open (16);
 			Run ("wait 90");
 			Assert.Equal (0, Panel ("Failure").x);
 			string replay = Run ("press guan016.ONRePlay");
@@ -70,8 +66,7 @@ namespace Tests
 		public void Winning_with_lives_left_grades_the_stars_saves_them_once_and_the_map_shows_them ()
 		{
 			Start (("TiLi", 30), ("s16", 1));
-			Run ("level 16");
-			Run ("press guan016.ONStart");
+			Open (16);
 			save.life = 30;
 			Run ("wait 120");
 			Assert.Equal (0, Panel ("renwuOK").x);
@@ -86,8 +81,7 @@ namespace Tests
 		public void A_timed_level_runs_its_clock_out_and_grades_the_kills ()
 		{
 			Start (("TiLi", 30));
-			Run ("level 10");
-			Run ("press guan010.ONStart");
+			Open (10);
 			save.life = 1000;
 			Run ("wait 120");
 			Assert.Equal (-1, Panel ("Failure").x == 0 ? 0 : -1);
@@ -100,8 +94,7 @@ namespace Tests
 		public void Escape_pauses_the_mice_and_resume_lets_them_walk_on ()
 		{
 			Start (("TiLi", 30));
-			Run ("level 16");
-			Run ("press guan016.ONStart");
+			Open (16);
 			Run ("wait 3");
 			Run ("key Escape");
 			Assert.Equal (Vector3.zero, Panel ("zanting"));
@@ -117,8 +110,7 @@ namespace Tests
 		public void The_hammer_hits_the_tapped_mouse_for_10_then_cools_down ()
 		{
 			Start (("TiLi", 30));
-			Run ("level 16");
-			Run ("press guan016.ONStart");
+			Open (16);
 			Run ("wait 3");
 			Run ("tap " + At ("chuiOK"));
 			BaseGuaiWu mouse = Mice () [0];
@@ -132,8 +124,7 @@ namespace Tests
 		/// <summary>Level 4 played to its end with six clip traps on the joined road, and two slowing puddles if asked.</summary>
 		static string Level4 (bool puddles)
 		{
-			Run ("level 4");
-			Run ("press guan004.ONStart");
+			Open (4);
 			if (puddles)
 				foreach (int x in new[] { -80, -70 }) {
 					Run ("tap " + At ("jiansu"));
@@ -161,8 +152,7 @@ namespace Tests
 		public void The_hammer_panel_gives_a_trial_of_the_next_rank_and_sells_the_upgrade_for_100_gems ()
 		{
 			Start (("TiLi", 30), ("zs", 100));
-			Run ("level 41");
-			Run ("press guan041.ONStart");
+			Open (41);
 			Run ("wait 3");
 			// The top edge of the rank-up button, clear of the hammer button it overlaps.
 			Rect up = GUI.Draws.First (d => d.style == "dachuiUP").rect;

@@ -11,8 +11,7 @@ namespace Tests
 		void Play (int n)
 		{
 			Start (("TiLi", 30));
-			Run ("level " + n);
-			Run ("press guan" + n.ToString ("000") + ".ONStart");
+			Open (n);
 			save.life = 1000;
 		}
 		/// <summary>Runs the level until a T is out, for at most five minutes.</summary>
