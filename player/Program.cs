@@ -137,8 +137,8 @@ namespace Player
 			foreach (GameObject panel in Scenes.Wiring.Panels)
 				if (panel != null && OnScreen (panel)) s += "panel " + panel.name + " on screen\n";
 			foreach (var t in Scenes.Wiring.Texts)
-				if (t.Value.enabled && t.Value.text.Length > 0 && OnScreen (Scenes.Wiring.Owners [t.Value].gameObject))
-					s += "text " + t.Key + " \"" + t.Value.text + "\"\n";
+				if (t.text.enabled && t.text.text.Length > 0 && OnScreen (t.owner.gameObject))
+					s += "text " + t.name + " \"" + t.text.text + "\"\n";
 			return s;
 		}
 

@@ -20,10 +20,8 @@ namespace Player
 		readonly Dictionary<(bool, string), GameObject> objects = new Dictionary<(bool, string), GameObject> ();
 		/// <summary>Every panel (a blank GameObject in the scene) placed, for the player's show command.</summary>
 		public readonly List<GameObject> Panels = new List<GameObject> ();
-		/// <summary>Every uGUI Text placed, by "Owner.field", for the player's show command.</summary>
-		public readonly List<KeyValuePair<string, Text>> Texts = new List<KeyValuePair<string, Text>> ();
-		/// <summary>The script whose field each Text fills: its panel is where the Text shows.</summary>
-		public readonly Dictionary<Text, Component> Owners = new Dictionary<Text, Component> ();
+		/// <summary>Every uGUI Text placed, named "Owner.field", with the script whose field it fills (its object is where the Text shows), for the player's show command.</summary>
+		public readonly List<(string name, Text text, Component owner)> Texts = new List<(string, Text, Component)> ();
 
 		/// <summary>What the scene table sets, by "Script.field" or by field name alone (a prefab's GameObject also serves a field of its script's type); Fill uses it before a placeholder.</summary>
 		public readonly Dictionary<string, UnityEngine.Object> Preset = new Dictionary<string, UnityEngine.Object> ();
@@ -112,10 +110,7 @@ namespace Player
 				GameObject holder = Engine.Prefab (owner.GetType ().Name + "." + name);
 				Component c = holder.AddComponent (type);
 				if (c is Button b) b.image = holder.AddComponent<Image> ();
-				if (c is Text text) {
-					Texts.Add (new KeyValuePair<string, Text> (holder.name, text));
-					Owners [text] = owner;
-				}
+				if (c is Text text) Texts.Add ((holder.name, text, owner));
 				return c;
 			}
 			if (type.Assembly == game && typeof (Component).IsAssignableFrom (type)) return PrefabOf (type);

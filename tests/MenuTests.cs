@@ -8,7 +8,7 @@ namespace Tests
 	/// <summary>Scene 0, the menu and the level map, as the player builds and drives it.</summary>
 	public class MenuTests : Harness
 	{
-		static string Text (string name) { return Player.Scenes.Wiring.Texts.First (t => t.Key == name).Value.text; }
+		static string Text (string name) { return Player.Scenes.Wiring.Texts.First (t => t.name == name).text.text; }
 		static Vector3 Panel (string name) { return Object (name).transform.position; }
 
 		[Fact]
