@@ -84,6 +84,7 @@ namespace Player
 		static void Level (int n)
 		{
 			string waves = "guan" + n.ToString ("000");
+			Coins ();
 			// The card each intro level hands out, flying to the card bar.
 			Wiring.Preset ["guan024.szsCard"] = Wiring.Prefab ("szsCard", typeof (szscard));
 			Wiring.Preset ["guan036.qpsCard"] = Wiring.Prefab ("qpsCard", typeof (qpscard));
@@ -101,6 +102,7 @@ namespace Player
 		/// <summary>Scene 72, the challenge mode: the level layout run by guanTiaoZhan, its item offers (slot codes 1..10) and the card-draw board (reward kinds 1..4).</summary>
 		static void Challenge ()
 		{
+			Coins ();
 			Field ("guanTiaoZhan", typeof (guanTiaoZhan)).GetComponent<guanTiaoZhan> ().cards = new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
 			Wiring.Object ("TZCJ01", Vector3.zero, typeof (TZCJ01)).GetComponent<TZCJ01> ().cards = new[] { 1, 2, 3, 4 };
 		}
@@ -130,6 +132,16 @@ namespace Player
 			return Wiring.Object (waves, Vector3.zero, controller);
 		}
 
+		/// <summary>The dropped coins by field name, each worth the number in its name; a plain one (a kill's, the boss's, the globa showers') is worth 2.</summary>
+		static void Coins ()
+		{
+			foreach (string name in new[] { "JB", "JBbaoji", "JBa", "JBb", "JBc", "JB15", "JB30", "jb5", "jb10", "jb20", "jb30", "jb40", "jb50", "jb60" }) {
+				GameObject coin = Wiring.Prefab (name, typeof (jb));
+				coin.GetComponent<jb> ().jinbi = int.TryParse (name.Substring (2), out int coins) ? coins : 2;
+				Wiring.Preset [name] = coin;
+			}
+		}
+
 		/// <summary>What the mice spawn and drop: the lucky bag (row values 1..7), the heal and speed-up areas, the shield.</summary>
 		static void Drops ()
 		{
@@ -142,13 +154,14 @@ namespace Player
 		}
 
 		/// <summary>
-		/// The field extras: earth blocks in the levels of the digging mouse (011, 032, 053), the bonus critters of 012 and 013, hidden
+		/// The field extras: earth blocks in the levels of the digging mouse (011, 032, 053), the hedgehog hint of 011, the bonus critters of 012 and 013, hidden
 		/// blocks beside the road (a chest and a heater) in 013, 014 and 018, and in 028 the two
 		/// hidden ends of the electric beam across the road at x = -20 (a firecracker at (-20, 20)
 		/// reveals them).
 		/// </summary>
 		static void Extras (int n)
 		{
+			if (n == 11) Wiring.Object ("cwts", new Vector3 (0, -60, 0), typeof (cwts));
 			if (n == 12 || n == 13) Wiring.Object ("xiaoheiController", Vector3.zero, typeof (xiaoheiController));
 			if (n == 13 || n == 14 || n == 18) {
 				Wiring.Preset ["YinCang.baoxiang"] = Wiring.Prefab ("baoxiang", typeof (baoxiang));

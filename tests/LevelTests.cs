@@ -107,7 +107,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void The_hammer_hits_the_tapped_mouse_for_10_then_cools_down ()
+		public void The_hammer_hits_the_tapped_mouse_for_10_its_coin_pays_2_then_it_cools_down ()
 		{
 			Start (("TiLi", 30));
 			Open (16);
@@ -117,7 +117,12 @@ namespace Tests
 			Run (Tap (mouse.transform.position));
 			Run ("frames 2");
 			Assert.True (mouse == null);
-			Run ("wait 6");
+			jb coin = Find<jb> ();
+			Assert.Equal ("60", Object ("UIPublic").GetComponent<UIPublic> ().jinbi.text);
+			while (coin != null) Run ("frames 1");
+			Run ("frames 1");
+			Assert.Equal ("62", Object ("UIPublic").GetComponent<UIPublic> ().jinbi.text);
+			Run ("wait 5");
 			Assert.DoesNotContain (GUI.Draws, d => d.style == "chuiOK");
 		}
 

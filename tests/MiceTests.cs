@@ -225,14 +225,17 @@ namespace Tests
 		}
 
 		[Fact]
-		public void A_bonus_critter_tapped_in_time_pays_and_level_12_counts_it ()
+		public void A_bonus_critter_tapped_in_time_pays_its_coin_and_level_12_counts_it ()
 		{
 			Play (12);
 			xiaohei critter = Until<xiaohei> ();
+			int before = save.goldcoin;
 			Run (Tap (critter.transform.position));
 			Run ("frames 1");
 			Assert.True (critter == null);
-			Assert.Contains (Engine.Objects, o => o.name.StartsWith ("jb") && o.name.EndsWith ("(Clone)"));
+			GameObject coin = Engine.Objects.Single (o => o.GetComponent<jb> () != null);
+			Run ("wait 4");
+			Assert.Equal (before + int.Parse (coin.name.Substring (2, coin.name.Length - 9)), save.goldcoin);
 			Assert.Equal (1, guan012.xiaoheiamt);
 		}
 	}
