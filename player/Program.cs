@@ -73,9 +73,11 @@ namespace Player
 			case "show": return Show ();
 			case "objects": return Objects ();
 			case "prefs": return string.Concat (PlayerPrefs.All.Select (kv => kv.Key + " = " + kv.Value + "\n"));
-			case "level": Engine.LoadLevel (int.Parse (w [1])); Engine.Frame (); break;
+			case "level": Engine.LoadLevel (int.Parse (w [1])); break;
 			default: throw new ArgumentException (w [0]);
 			}
+			// A scene loaded now, by the command or by a script, gets its first frame before the next command.
+			if (Engine.Loads != loads) Engine.Frame ();
 			if (Engine.Errors.Count > errors) answer += (Engine.Errors.Count - errors) + " script error(s)\n";
 			if (Engine.Loads != loads) answer += "scene " + Application.loadedLevel + " loaded" + Scenes.Note (Application.loadedLevel) + "\n";
 			if (Engine.QuitRequested) answer += "Application.Quit\n";
@@ -118,6 +120,8 @@ namespace Player
 				if (c == null) continue;
 				MethodInfo m = c.GetType ().GetMethod (method, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
 				if (m == null) return "no public method " + target + "()\n";
+				if (Scenes.Buttons.TryGetValue (target, out string field) && c.GetType ().GetField (field).GetValue (c) is Button button && !button.enabled)
+					return "the button " + type + "." + field + " is off: no click\n";
 				try {
 					m.Invoke (c, null);
 				} catch (TargetInvocationException e) {

@@ -1,6 +1,7 @@
 // The player's scene builder: Unity's scene data does not exist, so each scene is built here in
 // code, as plainly as runs its jobs. Application.LoadLevel(n) calls Build(n).
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Player
@@ -19,6 +20,14 @@ namespace Player
 			else if (n == 71) Lottery ();
 			else if (n == 72) Challenge ();
 		}
+
+		/// <summary>The uGUI buttons the scenes wire to a script's method ("Script.Method" to the script's Button field); a switched-off one sends no click.</summary>
+		public static readonly Dictionary<string, string> Buttons = new Dictionary<string, string> {
+			["startUI.ONJiaTL1"] = "TiLiShiYong1", ["startUI.ONJiaTL3"] = "TiLiShiYong2", ["startUI.ONJiaTL5"] = "TiLiShiYong3",
+			["startUI.ONRankUP1"] = "UP1", ["startUI.ONRankUP2"] = "UP2",
+			["DaChuiShengJi.ONRankUP1"] = "UP1", ["DaChuiShengJi.ONRankUP2"] = "UP2", ["DaChuiShengJi.Onshishi"] = "shishi",
+			["UIPublic.ONkuaibo"] = "kuaiboOn", ["UIPublic.ONkuaiboOff"] = "kuaiboOff", ["UIPublic.ONzanting"] = "zantingON", ["UIPublic.ONplay"] = "play",
+		};
 
 		/// <summary>What the player adds when scene n is loaded.</summary>
 		public static string Note (int n)
@@ -40,7 +49,12 @@ namespace Player
 		static void Menu ()
 		{
 			Common ();
-			Wiring.Preset ["startUI.Shop"] = Wiring.Object ("Shop", new Vector3 (0, -12000, 0), typeof (Shop));
+			Wiring.Same ("JieSuoBan", "startUI.JieSuoStarBan");
+			Wiring.Same ("TiShiBan", "Shop.TiShi");
+			GameObject shop = new GameObject ("Shop");
+			shop.transform.position = new Vector3 (0, -12000, 0);
+			Wiring.Preset ["startUI.Shop"] = Wiring.Preset ["Shop.ShopBan"] = shop;
+			Wiring.Add (shop, true, typeof (Shop));
 			Wiring.Object ("startUI", Vector3.zero, typeof (startUI));
 			Wiring.Object ("CustomStars", Vector3.zero, typeof (CustomStars));
 			GameObject size = new GameObject ("UISize");
@@ -97,12 +111,14 @@ namespace Player
 			Extras (n);
 			Wiring.Preset ["bonus.jiangbao"] = Wiring.Prefab ("jiangbao", typeof (jiangbaodes));
 			Wiring.Object ("bonus", Vector3.zero, typeof (bonusStart), typeof (bonus));
+			Wiring.Object ("CustomStars", Vector3.zero, typeof (CustomStars));
 		}
 
 		/// <summary>Scene 72, the challenge mode: the level layout run by guanTiaoZhan, its item offers (slot codes 1..10) and the card-draw board (reward kinds 1..4).</summary>
 		static void Challenge ()
 		{
 			Coins ();
+			Wiring.Same ("TZCG", "TZCJ01.chenggongban");
 			Field ("guanTiaoZhan", typeof (guanTiaoZhan)).GetComponent<guanTiaoZhan> ().cards = new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
 			Wiring.Object ("TZCJ01", Vector3.zero, typeof (TZCJ01)).GetComponent<TZCJ01> ().cards = new[] { 1, 2, 3, 4 };
 		}
@@ -111,6 +127,7 @@ namespace Player
 		static GameObject Field (string waves, Type controller)
 		{
 			Items ();
+			Wiring.Same ("TiShiBan", "Shop.TiShi");
 			GameObject shop = Wiring.Object ("shop", new Vector3 (5000, 0, 0), typeof (Shop));
 			Wiring.Panels.Add (shop);
 			Wiring.Preset ["shop"] = shop;

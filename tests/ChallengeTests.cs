@@ -24,6 +24,7 @@ namespace Tests
 			Run ("frames 2");
 			Assert.Equal (Vector3.zero, Object ("TZCG").transform.position);
 			Run ("press TZCJ01.ON01");
+			Assert.Equal (-4000, Object ("TZCG").transform.position.x);
 			int before = save.zs + save.goldcoin + save.TiLiBao1 + save.TiLiBao2 + save.TiLiBao5;
 			// The board's 16 cards, four rows of four: a pick in each row opens the next.
 			Rect[] cards = GUI.Draws.Where (d => d.kind == "button").Select (d => d.rect).ToArray ();

@@ -56,7 +56,7 @@ namespace Tests
 		[Fact]
 		public void A_level_button_opens_the_level_only_with_more_than_4_stamina ()
 		{
-			Start (("TiLi", 4), ("s1", 1));
+			Start (("TiLi", 4), ("s1", 1), ("TiLiBao5", 1));
 			Run ("frames 1");
 			Assert.DoesNotContain (GUI.Draws, d => d.kind == "label" && d.text == "3");
 			Run ("tap " + At ("1"));
@@ -77,6 +77,8 @@ namespace Tests
 			Assert.Equal ("18", Saved ("TiLi"));
 			Assert.Equal ("0", Saved ("TiLiBao2"));
 			Assert.Equal ("1", Saved ("TiLiBao5"));
+			Assert.Contains ("TiLiShiYong2 is off", Run ("press startUI.ONJiaTL3"));
+			Assert.Equal ("18", Saved ("TiLi"));
 		}
 
 		[Fact]
@@ -115,6 +117,28 @@ namespace Tests
 			Run ("press Shop.BuyTLB1");
 			Assert.Equal ("1", Saved ("TiLiBao1"));
 			Assert.Equal ("97", Saved ("zs"));
+		}
+
+		[Fact]
+		public void Each_panel_leaves_the_screen_on_its_own_close ()
+		{
+			Start (("s10", 1));
+			Run ("frames 1");
+			Run ("tap " + At ("11"));
+			Run ("press startUI.ONJieSuoStarClose");
+			Assert.Equal (new Vector3 (0, -12000, 0), Panel ("JieSuoBan"));
+			Run ("press startUI.ONShopOpen");
+			Run ("press Shop.ONShopClose");
+			Assert.Equal (new Vector3 (-3000, 0, 0), Panel ("Shop"));
+			Run ("press startUI.ONRankUP1");
+			Run ("press Shop.TiShiClose");
+			Assert.Equal (new Vector3 (-3000, 0, 0), Panel ("TiShiBan"));
+			Start (("TiLi", 30));
+			Open (16);
+			Run ("press DaChuiShengJi.Onshishi");
+			Run ("press DaChuiShengJi.ONRankUP1");
+			Run ("press Shop.TiShiClose");
+			Assert.Equal (new Vector3 (-3000, 0, 0), Panel ("TiShiBan"));
 		}
 
 		[Fact]
