@@ -1,5 +1,5 @@
 // The player's scene builder: Unity's scene data does not exist, so each scene is built here in
-// code, as plainly as runs its jobs. Application.LoadLevel(n) calls Build(n).
+// code, in the plainest form that runs its jobs. Application.LoadLevel(n) calls Build(n).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -81,7 +81,7 @@ namespace Player
 			Wiring.Object ("Lottery", Vector3.zero, typeof (global::Lottery));
 			for (int i = 0; i < 3; i++) Wiring.Object ("SBGunLun" + (i + 1), new Vector3 (-30 + 30 * i, 0, 0), typeof (SBGunLun));
 		}
-	
+
 		/// <summary>The mouse scripts in wave-id order: id 100 spawns guai[0], 200 guai[1], and so on.</summary>
 		public static readonly Type[] Mice = {
 			typeof (huangshu), typeof (heishu), typeof (baishu), typeof (mushu), typeof (xiaoshu),

@@ -5,13 +5,13 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>G16: the online bonus in a level, with the server stand-in and without a server.</summary>
+	/// <summary>The online bonus in a level, with the server stand-in and without a server.</summary>
 	public class BonusTests : Harness
 	{
 		static bool Icon (params string[] names) { return GUI.Draws.Any (d => names.Contains (d.text)); }
 
 		[Fact]
-		public void AClaimAfterSixtySecondsDropsThePrizeOf500Gold ()
+		public void A_claim_after_sixty_seconds_drops_the_prize_of_500_gold ()
 		{
 			GameServer.Server server = new GameServer.Server (18093);
 			Environment.SetEnvironmentVariable ("GAME_SERVER", "http://127.0.0.1:18093");
@@ -32,7 +32,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void WithNoServerTheBonusIsOff ()
+		public void With_no_server_the_bonus_is_off ()
 		{
 			Start (("TiLi", 30));
 			Run ("level 16");

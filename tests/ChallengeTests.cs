@@ -4,10 +4,9 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>C1: the challenge mode (scene 72) as the player builds it.</summary>
+	/// <summary>The challenge mode (scene 72) as the player builds it.</summary>
 	public class ChallengeTests : Harness
 	{
-
 		[Fact]
 		public void A_run_takes_5_stamina_the_boss_falls_the_card_draw_pays_and_the_best_level_is_saved ()
 		{
@@ -38,7 +37,7 @@ namespace Tests
 			Assert.Contains ("scene 0 loaded", Run ("press guanTiaoZhan.ONShangJi"));
 			Assert.Equal ("2", Saved ("Hdengji"));
 		}
-	
+
 		[Fact]
 		public void The_next_challenge_level_costs_its_gems_or_opens_the_shop_when_short ()
 		{

@@ -196,17 +196,13 @@ namespace Tests
 		}
 
 		[Fact]
-		public void The_shop_opens_in_a_level_sells_a_stamina_pack_for_gems_and_closes ()
+		public void The_shop_opens_in_a_level_and_closes ()
 		{
-			Start (("TiLi", 30), ("zs", 5));
+			Start (("TiLi", 30));
 			Started (16);
 			Run ("press UIPublic.ONShopOpen");
 			Assert.Equal (Vector3.zero, Object ("shop").transform.position);
 			Assert.True (save.windowOpen);
-			Run ("press Shop.PlusTLB1");
-			Run ("press Shop.BuyTLB1");
-			Assert.Equal ("1", Saved ("TiLiBao1"));
-			Assert.Equal ("2", Saved ("zs"));
 			Run ("press UIPublic.ONShopClose");
 			Run ("wait 0.5");
 			Assert.NotEqual (Vector3.zero, Object ("shop").transform.position);

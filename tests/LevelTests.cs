@@ -25,6 +25,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Each_hole_sends_its_wave_one_mouse_at_a_time_at_the_speed_and_health_of_its_wave_text ()
+		{
+			// guan016.txt, wave 0: hole 1 sends 4 huangshu 1.5 s apart, hole 2 sends 2 huangshu 3 s apart; speed 8, health 10.
+			Start (("TiLi", 30));
+			Open (16);
+			Run ("frames 1");
+			BaseGuaiWu first = Assert.Single (Mice (), m => m.transform.position.y == 20);
+			float x = first.transform.position.x;
+			Run ("wait 1");
+			Assert.Equal (x + 8, first.transform.position.x, 0.5);
+			Run ("wait 5");
+			Assert.Equal (6, Mice ().Length);
+			Assert.Equal (6, GameManager.Instance.m_EnemyList.Count);
+			Assert.All (Mice (), m => Assert.Equal (10, m.xueLiang));
+		}
+
+		[Fact]
 		public void Between_waves_a_hole_button_calls_the_next_wave_early ()
 		{
 			Start (("TiLi", 30));
@@ -84,10 +101,10 @@ namespace Tests
 			Open (10);
 			save.life = 1000;
 			Run ("wait 120");
-			Assert.Equal (-1, Panel ("Failure").x == 0 ? 0 : -1);
+			Assert.NotEqual (0, Panel ("Failure").x);
 			Run ("wait 125");
-			Assert.True (Panel ("Failure").x == 0 || Panel ("renwuOK").x == 0);
 			Assert.True (guan010.killAMT > 0);
+			Assert.Equal (0, Panel (guan010.killAMT < 250 ? "Failure" : "renwuOK").x);
 		}
 
 		[Fact]

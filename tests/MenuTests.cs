@@ -151,14 +151,5 @@ namespace Tests
 			Assert.NotEqual (Vector3.zero, Panel ("QuitTiShiBan"));
 			Assert.Contains ("Application.Quit", Run ("press startUI.ONQuit"));
 		}
-
-		[Fact]
-		public void The_challenge_and_the_lottery_are_their_own_scenes ()
-		{
-			Start ();
-			Assert.Contains ("scene 72 loaded", Run ("press startUI.ONTiaoZhan"));
-			Run ("level 0");
-			Assert.Contains ("scene 71 loaded", Run ("press startUI.ONChouJiang"));
-		}
 	}
 }

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>G14, G15: each kind of mouse in a level whose waves hold it, and the field extras.</summary>
+	/// <summary>Each kind of mouse in a level whose waves hold it, and the field extras.</summary>
 	public class MiceTests : Harness
 	{
 		/// <summary>Level n started with lives to spare.</summary>

@@ -21,7 +21,6 @@ namespace GameServer
 		/// <summary>Bonus claims by device.</summary>
 		readonly Dictionary<string, int> counts = new Dictionary<string, int> ();
 		/// <summary>Each charge reported, as "product imei".</summary>
-		public readonly List<string> Charges = new List<string> ();
 
 		public Server (int port)
 		{
@@ -74,7 +73,6 @@ namespace GameServer
 					Console.WriteLine (page + " " + imei + " type " + fields ["type"] + ": " + count + " claim(s)");
 					return count + ",0";
 				case "savecharge.php":
-					Charges.Add (fields ["product"] + " " + imei);
 					Console.WriteLine ("charge: product " + fields ["product"] + " for " + imei);
 					return "ok";
 				default:

@@ -4,7 +4,6 @@ namespace UnityEngine
 {
 	public class Texture : Object
 	{
-		public Texture () { }
 		public Texture (string name) { this.name = name; }
 	}
 	public class Texture2D : Texture
@@ -33,7 +32,6 @@ namespace UnityEngine
 	}
 	public class GUISkin : Object
 	{
-		public GUISkin () { }
 		public GUISkin (string name) { this.name = name; }
 		/// <summary>Every name answers a style of that name.</summary>
 		public GUIStyle GetStyle (string styleName) { return new GUIStyle { name = styleName }; }
@@ -43,18 +41,16 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public float volume = 1f;
-		public bool isPlaying { get; private set; }
-		public void Play () { isPlaying = true; }
-		public void Stop () { isPlaying = false; }
+		public void Play () { }
+		public void Stop () { }
 		internal override void CopyFrom (Component source) { volume = ((AudioSource)source).volume; }
 	}
 
-	/// <summary>Remembers the clip it was told to play; nothing moves.</summary>
+	/// <summary>Nothing moves.</summary>
 	public class Animation : Behaviour
 	{
-		public string clip { get; private set; }
-		public bool Play (string animation) { clip = animation; return true; }
-		public void PlayQueued (string animation) { clip = animation; }
+		public bool Play (string animation) { return true; }
+		public void PlayQueued (string animation) { }
 	}
 
 	public class Material

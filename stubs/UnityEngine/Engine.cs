@@ -99,12 +99,6 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Tells every script that the application gained or lost focus.</summary>
-		public static void Focus (bool focus)
-		{
-			foreach (MonoBehaviour m in Scripts ()) if (Live (m)) Call (m, "OnApplicationFocus", focus);
-		}
-
 		internal static List<MonoBehaviour> Scripts ()
 		{
 			List<MonoBehaviour> list = new List<MonoBehaviour> ();

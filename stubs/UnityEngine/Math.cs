@@ -30,7 +30,6 @@ namespace UnityEngine
 		public static Vector3 operator - (Vector3 a) { return new Vector3 (-a.x, -a.y, -a.z); }
 		public static Vector3 operator * (Vector3 a, float d) { return new Vector3 (a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator * (float d, Vector3 a) { return a * d; }
-		public static Vector3 operator / (Vector3 a, float d) { return new Vector3 (a.x / d, a.y / d, a.z / d); }
 		public static bool operator == (Vector3 a, Vector3 b) { return (a - b).magnitude < 1e-5f; }
 		public static bool operator != (Vector3 a, Vector3 b) { return !(a == b); }
 		public override string ToString () { return string.Format ("({0:0.0}, {1:0.0}, {2:0.0})", x, y, z); }
@@ -138,7 +137,6 @@ namespace UnityEngine
 	{
 		public float r, g, b, a;
 		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public Color (float r, float g, float b) : this (r, g, b, 1) { }
 		public static Color white { get { return new Color (1, 1, 1, 1); } }
 	}
 

@@ -45,6 +45,7 @@ namespace UnityEngine
 		public bool isDone { get { return request.IsCompleted; } }
 		public string error { get { return isDone ? request.Result.error : null; } }
 		public string text { get { return isDone ? request.Result.text ?? "" : ""; } }
+		/// <summary>A blank placeholder, as the art is: no image is decoded.</summary>
 		public Texture2D texture { get { return new Texture2D ("www"); } }
 	}
 }

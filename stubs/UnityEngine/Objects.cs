@@ -43,7 +43,6 @@ namespace UnityEngine
 		internal bool inScene, keepOnLoad;
 		public string tag = "Untagged";
 
-		public GameObject () : this ("New Game Object") { }
 		public GameObject (string name) : this (name, true) { }
 		internal GameObject (string name, bool inScene)
 		{
@@ -54,7 +53,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get; internal set; }
-		public GameObject gameObject { get { return this; } }
 		public Animation animation { get { return GetComponent<Animation> () ?? AddComponent<Animation> (); } }
 		public Renderer renderer { get { return GetComponent<Renderer> () ?? AddComponent<Renderer> (); } }
 		public Collider collider { get { return GetComponent<Collider> (); } }

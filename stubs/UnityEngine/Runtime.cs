@@ -130,7 +130,6 @@ namespace UnityEngine
 	{
 		public Collider collider { get; internal set; }
 		public Transform transform { get { return collider != null ? collider.transform : null; } }
-		public float distance { get; internal set; }
 	}
 
 	public static class Physics
@@ -146,7 +145,7 @@ namespace UnityEngine
 				float t = c.Enter (origin, dir);
 				if (t >= 0 && t <= distance && t < best) {
 					best = t;
-					hitInfo = new RaycastHit { collider = c, distance = t };
+					hitInfo = new RaycastHit { collider = c };
 				}
 			}
 			return hitInfo.collider != null;
@@ -203,7 +202,7 @@ namespace UnityEngine
 		public static void CaptureScreenshot (string filename) { Debug.Log ("screenshot " + filename); }
 	}
 
-	/// <summary>Kept in a file (one "key\ttype\tvalue" a line), so progress survives a restart.</summary>
+	/// <summary>Kept in a file (one "key\tvalue" a line), so progress survives a restart.</summary>
 	public static class PlayerPrefs
 	{
 		static string path = Path.Combine (AppContext.BaseDirectory, "PlayerPrefs.txt");
