@@ -149,7 +149,7 @@ namespace Player
 			return Wiring.Object (waves, Vector3.zero, controller);
 		}
 
-		/// <summary>The dropped coins by field name, each worth the number in its name; a plain one (a kill's, the boss's, the globa showers') is worth 2.</summary>
+		/// <summary>The dropped coins by field name, each worth the number in its name; a plain one (a kill's, the boss's) is worth 2.</summary>
 		static void Coins ()
 		{
 			foreach (string name in new[] { "JB", "JBbaoji", "JBa", "JBb", "JBc", "JB15", "JB30", "jb5", "jb10", "jb20", "jb30", "jb40", "jb50", "jb60" }) {

@@ -61,8 +61,8 @@ namespace Player
 		/// <summary>The scene panel of this name also fills these fields ("Script.field"): scripts that move one panel under two names move the one object.</summary>
 		public void Same (string name, params string[] fields)
 		{
-			object panel = Placeholder (typeof (GameObject), name, null, true);
-			foreach (string field in fields) Preset [field] = (GameObject)panel;
+			GameObject panel = (GameObject)Placeholder (typeof (GameObject), name, null, true);
+			foreach (string field in fields) Preset [field] = panel;
 		}
 		/// <summary>Uses this prefab wherever a field of its script type is left empty.</summary>
 		public void Use (Component prefab) { prefabs [prefab.GetType ()] = prefab; }

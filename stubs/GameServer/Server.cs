@@ -20,7 +20,6 @@ namespace GameServer
 		readonly HttpListener listener = new HttpListener ();
 		/// <summary>Bonus claims by device.</summary>
 		readonly Dictionary<string, int> counts = new Dictionary<string, int> ();
-		/// <summary>Each charge reported, as "product imei".</summary>
 
 		public Server (int port)
 		{
