@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Serialization;
 using UnityEngine;
 
@@ -393,9 +394,9 @@ public class  BaseController :MonoBehaviour
 					
 					sc.setId (int.Parse (controlsConfig [s * 5]));
 					sc.setCount (int.Parse (controlsConfig [s * 5 + 1]));
-					sc.setJianGe (float.Parse (controlsConfig [s * 5 + 2]));
-					sc.setSpeed (float.Parse (controlsConfig [s * 5 + 3]));
-					sc.setXueLiang (float.Parse (controlsConfig [s * 5 + 4]));
+					sc.setJianGe (float.Parse (controlsConfig [s * 5 + 2], CultureInfo.InvariantCulture));
+					sc.setSpeed (float.Parse (controlsConfig [s * 5 + 3], CultureInfo.InvariantCulture));
+					sc.setXueLiang (float.Parse (controlsConfig [s * 5 + 4], CultureInfo.InvariantCulture));
 					scList.Add (sc);
 				}
 				

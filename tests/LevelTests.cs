@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -28,6 +29,8 @@ namespace Tests
 		public void Each_hole_sends_its_wave_one_mouse_at_a_time_at_the_speed_and_health_of_its_wave_text ()
 		{
 			// guan016.txt, wave 0: hole 1 sends 4 huangshu 1.5 s apart, hole 2 sends 2 huangshu 3 s apart; speed 8, health 10.
+			// Read the same on a device whose language writes decimals with a comma.
+			CultureInfo.CurrentCulture = new CultureInfo ("de-DE");
 			Start (("TiLi", 30));
 			Open (16);
 			Run ("frames 1");
