@@ -597,10 +597,10 @@ public class BaseGuaiWu : MonoBehaviour
 		}
 		if (state == State.pohuai)
 		{
-			// pohuai is changed to walk before the freeze, but lastState 3 still brings pohuai
-			// back when the freeze ends.
+			// pohuai is changed to walk before the freeze, and lastState 1 brings walk back when
+			// the freeze ends, since the short pohuai pause is over by then.
 			state = State.walk;
-			lastState = 3;
+			lastState = 1;
 		}
 		if (state == State.fz1)
 		{

@@ -68,6 +68,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void A_rank_3_hammer_freezes_a_heishu_in_its_pause_after_breaking_a_trap_and_it_walks_on_after ()
+		{
+			Start (("TiLi", 30), ("DaChuiRank", 3));
+			Open (23);
+			save.life = 1000;
+			Run ("tap " + At ("jiazi"));
+			Run (Tap (new Vector3 (0, 30, 0)));
+			heishu mouse = Until<heishu> ();
+			// As strong as level 65's heishu, so the trap's 10 and the hammer's 20 leave it alive.
+			mouse.xueLiang = 34;
+			for (int i = 0; i < 600 && mouse.state != BaseGuaiWu.State.pohuai; i++) Run ("frames 1");
+			Run ("tap " + At ("dachui3"));
+			Run (Tap (mouse.transform.position));
+			Run ("frames 2");
+			Assert.Equal (BaseGuaiWu.State.stop, mouse.state);
+			Run ("wait 6");
+			Vector3 at = mouse.transform.position;
+			Run ("wait 1");
+			Assert.NotEqual (at, mouse.transform.position);
+		}
+
+		[Fact]
 		public void A_zhizhu_walking_at_an_eye_turret_puts_it_to_sleep ()
 		{
 			Play (7);
