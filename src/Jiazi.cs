@@ -213,6 +213,7 @@ public class Jiazi : MonoBehaviour {
 						Instantiate(fxzs,this.transform.position, Quaternion.identity);
 						StartCoroutine(levelup());
 						state = Jiazi.State.levelup;
+						this.level = false;
 						startUI.UIHelp = 0;
 						if(guan001.help == 4)
 							guan001.help = 5;
