@@ -71,6 +71,10 @@ public class Jiazilevel : MonoBehaviour
 		if (state == Jiazilevel.State.broken) {
 			if (brokenTime < 1) {
 				state = Jiazilevel.State.open;
+				if (this.repair == true) {
+					this.repair = false;
+					startUI.UIHelp = 0;
+				}
 				Instantiate (upfx, this.transform.position, Quaternion.identity);
 				this.gameObject.animation.Play ("open");
 			}
