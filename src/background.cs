@@ -406,15 +406,15 @@ public partial class background : MonoBehaviour
 				// A swipe must travel more than 2 world units to turn the page. Shorter releases
 				// leave CurrentPos unchanged and just tween back to the current page.
 				if (XMove > 2f) {
-					// x < -100 means the map is past the first page, so paging right by +201
+					// CurrentPos < -100 means the target is past the first page, so paging right by +201
 					// cannot go beyond 0. On the last page (x = -804), the swipe takes it to -603.
-					if (transform.position.x < -100) {
+					if (CurrentPos < -100) {
 						CurrentPos = CurrentPos + 201;
 					} 
 				}
 				if (XMove < -2f) {
-					// x > -800 keeps the map from paging left past the last page at -804.
-					if (transform.position.x > -800) {
+					// CurrentPos > -800 keeps the map from paging left past the last page at -804.
+					if (CurrentPos > -800) {
 						CurrentPos = CurrentPos + (-201);
 					} 
 				}
@@ -445,7 +445,7 @@ public partial class background : MonoBehaviour
 	/// </summary>
 	public void ONleft () {
 
-		if (transform.position.x > -800) {
+		if (CurrentPos > -800) {
 			CurrentPos = CurrentPos + (-201);
 			iTween.MoveTo (this.gameObject,new Vector3 (CurrentPos, 0, 0), 0.5f);
 			touchPOS = true;
@@ -458,7 +458,7 @@ public partial class background : MonoBehaviour
 	/// </summary>
 	public void ONright () {
 		
-		if (transform.position.x < -100) {
+		if (CurrentPos < -100) {
 			CurrentPos = CurrentPos + 201;
 			iTween.MoveTo (this.gameObject,new Vector3 (CurrentPos, 0, 0), 0.5f);
 			touchPOS = true;
