@@ -349,7 +349,7 @@ public GameObject fxxypos;
 					// Set levelUp after the click so no more clicks or fire happen during the 0.2
 					// s delay.
 					state = State .levelUp ;
-					
+					level = false;
 					startUI.UIHelp = 0;
                 }
             }
