@@ -302,6 +302,7 @@ public class eeelevel : MonoBehaviour {
 					// levelUp blocks re-opening the menu and the hint for the 0.2 s before levelUP
 					// replaces this tower.
 					state = State.levelUp;
+					level = false;
 					startUI.UIHelp=0;
 				}
 			}
@@ -419,6 +420,11 @@ public class eeelevel : MonoBehaviour {
 	{
 		yield return new WaitForSeconds(0.4f);
 		sound.GetComponent<audio00>().eesiwang.Play();
+		if(level)
+		{
+			level = false;
+			startUI.UIHelp=0;
+		}
 		Destroy(this.gameObject);
 		GameManager.InstanceE2.DaojuListE2.Remove(this);
 		Instantiate(destoryfx, fx.transform.position , fx.transform.rotation);//死亡特效	
