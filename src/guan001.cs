@@ -178,8 +178,8 @@ public class guan001 : MonoBehaviour {
 		{
 			tili5.animation.Play("TiLi1");
 			ZS3.animation.Play("reward");
-            // In this level a three-star result adds 3 stamina.
-            save.TiLi+=3;
+            // In this level a three-star result adds 5 stamina.
+            save.TiLi+=5;
 			save.zs += save.reward2;
 			PlayerPrefs.SetInt("zs",save.zs);
 			PlayerPrefs.SetInt("TiLi",save.TiLi);
