@@ -133,7 +133,7 @@ public class guan015 : MonoBehaviour {
 	void over () 
 	{	
 		save.windowOpen = true;
-		if (killAMT < 349) 
+		if (killAMT <= 349) 
 		{
 			Failure.transform.position = new Vector3(0,Failure.transform.position.y,0);
 		}

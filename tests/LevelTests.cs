@@ -108,6 +108,16 @@ namespace Tests
 			Run ("wait 125");
 			Assert.True (guan010.killAMT > 0);
 			Assert.Equal (0, Panel (guan010.killAMT < 250 ? "Failure" : "renwuOK").x);
+			// One kill short of level 15's first star, counted up to its clock's last frame, is a failure.
+			Start (("TiLi", 30));
+			Open (15);
+			save.life = 1000;
+			Run ("wait 279");
+			for (int i = 0; i < 100 && Panel ("Failure").x != 0 && Panel ("renwuOK").x != 0; i++) {
+				guan015.killAMT = 349;
+				Run ("frames 1");
+			}
+			Assert.Equal (0, Panel ("Failure").x);
 		}
 
 		[Fact]
