@@ -129,7 +129,7 @@ public class guan049 : MonoBehaviour
 			{	star03.animation.Play("star03"); star = 3;
 				StartCoroutine(star03sound());	}
 		else
-			{	star03.animation.Play("star02"); star = 2;
+			{	star02.animation.Play("star02"); star = 2;
 				StartCoroutine(star02sound());	}
 		}
 			
