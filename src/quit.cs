@@ -87,6 +87,7 @@ public class quit : MonoBehaviour
 				
 				if(GUI.Button(new Rect((Screen.width - Screen.width/2f)/2, Screen.width/4.7f, Screen.width/2f, Screen.width/7f), string.Empty, GUI.skin.GetStyle("cxks")))
 				{
+				Time.timeScale = 1;
 				ext = 0;
 				Application.LoadLevel(12);
 				sound.GetComponent<audio00>().click.Play();
@@ -94,6 +95,7 @@ public class quit : MonoBehaviour
 				
 				if(GUI.Button(new Rect((Screen.width - Screen.width/2.2f)/2, Screen.width/2.7f, Screen.width/2.2f, Screen.width/7.4f), string.Empty, GUI.skin.GetStyle("quit")))
 				{
+				Time.timeScale = 1;
 				Application.LoadLevel(15);
 				sound.GetComponent<audio00>().click.Play();
 				}
