@@ -68,6 +68,7 @@ public class quit02 : MonoBehaviour {
 		if (GUI.Button(new Rect((Screen.width - Screen.width / 2) / 2, Screen.width / 4.7f, Screen.width / 2, Screen.width / 7), "", GUI.skin.GetStyle("cxks")))
 		{
 			ext = 0;
+			Time.timeScale = 1;
 			Application.LoadLevel(13);
 			sound.GetComponent<audio00>().click.Play();
 
@@ -76,6 +77,8 @@ public class quit02 : MonoBehaviour {
 		}
 		if (GUI.Button(new Rect((Screen.width - Screen.width / 2.2f) / 2, Screen.width / 2.7f, Screen.width / 2.2f, Screen.width / 7.4f), "", GUI.skin.GetStyle("quit")))
 		{
+			ext = 0;
+			Time.timeScale = 1;
 			Application.LoadLevel(15);
 			sound.GetComponent<audio00>().click.Play();
 		}
