@@ -43,6 +43,7 @@ public class shikuai : MonoBehaviour {
 	public State state;
 	private float xy;//区分方向
 	private float nextFire=0;//闪烁控制指针
+	private bool breaking;
 	public enum State  
 	{  
 		mukuai,//木块
@@ -248,7 +249,8 @@ public class shikuai : MonoBehaviour {
 			}
 		}
 		//碎裂效果
-		if(life<1){
+		if(life<1 && !breaking){
+			breaking = true;
 			StartCoroutine(des());
 		}
 
@@ -279,7 +281,7 @@ public class shikuai : MonoBehaviour {
 		if(level==true && !save.windowOpen){
 			//背景图
 			GUI.DrawTexture(new Rect(pos.x-Screen.width/8f, pos.y-Screen.width/8f, Screen.width/4f, Screen.width/4f), background);
-			if(GUI.Button(new Rect(pos.x-Screen.width/20f, pos.y+Screen.width/25f, Screen.width/10f, Screen.width/10f), revoke)){//撤回固定数量温泉碎片
+			if(life>=1 && GUI.Button(new Rect(pos.x-Screen.width/20f, pos.y+Screen.width/25f, Screen.width/10f, Screen.width/10f), revoke)){//撤回固定数量温泉碎片
 				RaycastHit hit;
 				// Object behind the block is pushed back to z = 1, the same as OnDestroy does.
 				if (Physics.Raycast(this.transform.position,Vector3.forward , out hit, 15.0f)){
@@ -292,6 +294,7 @@ public class shikuai : MonoBehaviour {
 				if(state == State.jinkuai){save.goldcoin +=priceRevoke4;}
 				// Refunding sets life to 0, so the normal break path in Update removes the block.
 				life = 0;
+				level = false;
 			}
 			if(state == State.mukuai){
 				// goldcoin > price - 1 means at least the price in whole coins: 8 coins is enough
