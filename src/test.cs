@@ -14,6 +14,7 @@ public class test : MonoBehaviour
         // Content is one screen width per picture laid side by side, so the scroll range spans
         // them all.
         this.rcList_ = new Rect(0f, 0f, (float)(Screen.width * this.pics_.Length), (float)Screen.height);
+        this.rcItem_ = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
     }
 
     private void Update()
@@ -58,7 +59,7 @@ public class test : MonoBehaviour
     /// </summary>
     private void GetIndexFromPos()
     {
-        for (int i = this.pics_.Length - 1; i >= 0; i--)
+        for (int i = this.pics_.Length - 2; i >= 0; i--)
         {
             if (this.scrollPosition_.x > (float)Screen.width * ((float)i + 0.5f))
             {
