@@ -205,6 +205,7 @@ public class Jiazilevel : MonoBehaviour
 						Instantiate(fxzs,this.transform.position, Quaternion.identity);
 						StartCoroutine(levelup());
 						state = Jiazilevel.State.levelup;
+						this.level = false;
 						startUI.UIHelp = 0;
 					}
 				}else

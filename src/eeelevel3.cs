@@ -296,6 +296,7 @@ public class eeelevel3 : MonoBehaviour {
 					// Set after starting the coroutine; the 0.2 s wait in levelUP means this takes
 					// effect first.
 					state = State.levelUp;
+					level = false;
 					startUI.UIHelp=0;
 				}
 			}
