@@ -68,6 +68,10 @@ public class Jiazi : MonoBehaviour {
 		if (state == Jiazi.State.broken) {
 			if (brokenTime < 1) {
 				state = Jiazi.State.open;
+				if (this.repair == true) {
+					this.repair = false;
+					startUI.UIHelp = 0;
+				}
 				Instantiate (upfx, this.transform.position, Quaternion.identity);
 				this.gameObject.animation.Play ("open");
 			}

@@ -94,6 +94,11 @@ public class Jiazilevel3 : MonoBehaviour
         if(brokenTime < 1f)
         {
         state = State.open;
+        if(repair)
+        {
+        repair = false;
+        startUI.UIHelp = 0;
+        }
         // Self-repair by timeout uses the upgrade effect. Paid repair uses fxzs instead.
         Instantiate(upfx,transform.position,Quaternion.identity);
         gameObject.animation.Play("open");

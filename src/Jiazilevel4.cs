@@ -87,6 +87,11 @@ public class Jiazilevel4 : MonoBehaviour
         if(brokenTime < 1f)
         {
         state = State.open;
+        if(repair)
+        {
+        repair = false;
+        startUI.UIHelp = 0;
+        }
         Instantiate(upfx,transform.position,Quaternion.identity);
         gameObject.animation.Play("open");
         }
