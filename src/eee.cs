@@ -458,6 +458,11 @@ public GameObject fxxypos;
 		// Wait 0.4 s before removal.
 		yield return new WaitForSeconds (0.4f); 
 		sound.GetComponent<audio00>().eesiwang.Play ();
+		if (level == true)
+		{
+			level = false;
+			startUI.UIHelp = 0;
+		}
 		Destroy (gameObject);
 		GameManager.InstanceE1.DaojuListE1.Remove(this );
 	    Instantiate (destoryfx ,fx .transform.position ,fx .transform .rotation );

@@ -408,6 +408,11 @@ public class eeelevel3 : MonoBehaviour {
 	{
 		yield return new WaitForSeconds(0.4f);
 		sound.GetComponent<audio00>().eesiwang.Play();
+		if(level)
+		{
+			level = false;
+			startUI.UIHelp=0;
+		}
 		Destroy(this.gameObject);
 		GameManager.InstanceE3.DaojuListE3.Remove(this);
 		Instantiate(destoryfx, fx.transform.position , fx.transform.rotation);//死亡特效	

@@ -272,6 +272,10 @@ public class eeelevel4: MonoBehaviour
     {
 		yield return new WaitForSeconds(0.4f);
 		sound.GetComponent<audio00>().eesiwang.Play();
+		if(level){
+			level = false;
+			startUI.UIHelp=0;
+		}
 		Destroy (this.gameObject);
 		GameManager.InstanceE4.DaojuListE4.Remove(this);
 		Instantiate(destoryfx, fx.transform.position, fx.transform.rotation);
