@@ -141,7 +141,7 @@ public class guan002 : MonoBehaviour {
 			}
 			else
 			{
-				star03.animation.Play ("star02");
+				star02.animation.Play ("star02");
 				star=2;
 				StartCoroutine(star02sound());
 			}

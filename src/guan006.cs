@@ -101,7 +101,7 @@ public class guan006 : MonoBehaviour {
             }
             else
             {
-                star03.animation.Play("star02");
+                star02.animation.Play("star02");
                 star = 2;
                 StartCoroutine(star02sound());
             }

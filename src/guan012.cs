@@ -97,9 +97,8 @@ public class guan012 : MonoBehaviour {
 			}
 			else
 			{
-				// Finding all creatures with life below 10 still awards only 2 stars, played on
-				// the third star's object.
-				star03.animation.Play("star02");
+				// Finding all creatures with life below 10 still awards only 2 stars.
+				star02.animation.Play("star02");
 				star = 2;
 				StartCoroutine(star02sound());
 			}

@@ -103,7 +103,7 @@ public class guan013 : MonoBehaviour {
 			}
 			else
 			{
-				star03.animation.Play("star02");
+				star02.animation.Play("star02");
 				star = 2;
 				StartCoroutine(star02sound());
 			}

@@ -86,8 +86,7 @@ public class guan014 : MonoBehaviour {
 			star = 2;
 			StartCoroutine(star02sound());
 		}
-		// All 7 hidden with life 10 or more gives 3 stars; with less life it gives 2, and the
-		// third star object plays the second-star clip.
+		// All 7 hidden with life 10 or more gives 3 stars; with less life it gives 2.
 		if(yincangamt> 6)
 		{
 			if(save.life>9)
@@ -98,7 +97,7 @@ public class guan014 : MonoBehaviour {
 			}
 			else
 			{
-				star03.animation.Play("star02");
+				star02.animation.Play("star02");
 				star = 2;
 				StartCoroutine(star02sound());
 			}

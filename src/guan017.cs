@@ -128,8 +128,7 @@ public class guan017 : MonoBehaviour {
 			StartCoroutine(star02sound());
 		}
 		// If FWJSamt is above 1 but there are 9 or fewer lives, the result is still 2 stars. For
-		// example, 5 lives with FWJSamt 2 gives 2 stars, shown through star03 playing the "star02"
-		// clip.
+		// example, 5 lives with FWJSamt 2 gives 2 stars.
 		if (FWJSamt > 1) 
 						{
 		if (save.life > 9) 
@@ -140,7 +139,7 @@ public class guan017 : MonoBehaviour {
 		}
 		else
 		{
-			star03.animation.Play ("star02");
+			star02.animation.Play ("star02");
 			star = 2;
 			StartCoroutine(star02sound());
 		}

@@ -81,14 +81,14 @@ public class guan021 : MonoBehaviour {
 			StartCoroutine(star02sound());
 		}
 		// The third star needs more than 2 DSamt and more than 9 lives. With enough DSamt but 9 or
-		// fewer lives, the star03 object plays the star02 animation and the result stays two.
+		// fewer lives, the second star plays and the result stays two.
 		if (DSamt>2) {
 			if (save.life>9) {
 				star03.animation.Play("star03");
 				star = 3;
 				StartCoroutine(star03sound());
 			}else{
-				star03.animation.Play("star02");
+				star02.animation.Play("star02");
 				star = 2;
 				StartCoroutine(star02sound());
 			}

@@ -127,7 +127,7 @@ public class guan028 : MonoBehaviour
 				}
 				else
 				{
-					star03.animation.Play("star02");
+					star02.animation.Play("star02");
 					StartCoroutine(star02sound());
 					star = 2 ;
 				}

@@ -120,7 +120,7 @@ public class guan029 : MonoBehaviour
 				}
 				else
 				{
-					star03.animation.Play("star02");
+					star02.animation.Play("star02");
 					StartCoroutine(star02sound());
 					star = 2 ;
 				}

@@ -125,7 +125,7 @@ public class guan031 : MonoBehaviour {
                 StartCoroutine(star03sound());
             }
             else {
-                star03.animation.Play("star02");
+                star02.animation.Play("star02");
                 star = 2;
                 StartCoroutine(star02sound());
             }

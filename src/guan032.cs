@@ -120,7 +120,7 @@ public class guan032 : MonoBehaviour {
                 StartCoroutine(star03sound());
             }
             else {
-                star03.animation.Play("star02");
+                star02.animation.Play("star02");
                 star = 2;
                 StartCoroutine(star02sound());
             }

@@ -101,15 +101,15 @@ public class guan036 : MonoBehaviour {
 		if(save.life >9)
 		{star02.animation.Play("star02");star =2 ;
 			StartCoroutine(star02sound());}
-		// 60 or more kills adds the third star only when lives are above 9. Otherwise the star03
-		// object plays the 2-star animation and star stays at 2.
+		// 60 or more kills adds the third star only when lives are above 9. Otherwise the second
+		// star plays and star stays at 2.
 		if(killamt >59)
 	    {
 			if(save.life >9)
 			{star03.animation.Play("star03");star =3 ;
 			StartCoroutine(star03sound());}
 				else{
-			star03.animation.Play("star02");star =2 ;
+			star02.animation.Play("star02");star =2 ;
 				StartCoroutine(star02sound());}
 		}
 		// 2 stars give 2 energy and reward1 gems, and 3 stars give 5 energy and reward2 gems. 1

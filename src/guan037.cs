@@ -101,7 +101,7 @@ public class guan037 : MonoBehaviour {
 			{star03.animation.Play("star03");star =3 ;
 			StartCoroutine(star03sound());}
 				else{
-			star03.animation.Play("star02");star =2 ;
+			star02.animation.Play("star02");star =2 ;
 				StartCoroutine(star02sound());}
 		}
 		// 2 stars give 2 energy and reward1 gems, and 3 stars give 5 energy and reward2 gems.

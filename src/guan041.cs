@@ -99,14 +99,14 @@ public class guan041 : MonoBehaviour {
 		} 
 		
 		// With 5 or more counted, 10 or more lives lifts the result to 3 stars, while fewer lives
-		// still grants 2, reusing the star02 clip on the third star object.
+		// still grants 2.
 		if(FWGJamt>4){
 			if(save.life>9){
 			star03.animation.Play("star03");
 			star = 3;
 			StartCoroutine(star03sound());
 			}else{
-					star03.animation.Play("star02"); 
+					star02.animation.Play("star02"); 
 			star = 2;
 			StartCoroutine(star02sound());
 			}

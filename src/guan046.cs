@@ -99,9 +99,7 @@ public class guan046 : MonoBehaviour {
 				star=3;
 				StartCoroutine(star03sound());
 			}else{
-				// This plays the "star02" clip on the star03 object, so the third star shows the
-				// second-star animation.
-				star03.animation.Play("star02");
+				star02.animation.Play("star02");
 				star=2;
 				StartCoroutine(star02sound());
 			}

@@ -80,7 +80,7 @@ public class guan053 : MonoBehaviour {
 
     /// <summary>
     /// Each later star check overwrites star. For example, life 12 with SKamt 2 gives star 3. Life
-    /// 5 with SKamt 2 gives star 2, and the third star object plays the two-star animation.
+    /// 5 with SKamt 2 gives star 2.
     /// </summary>
     void over() {
         save.windowOpen = true;
@@ -102,7 +102,7 @@ public class guan053 : MonoBehaviour {
                 StartCoroutine(star03sound());
             }else
             {
-                star03.animation.Play("star02");
+                star02.animation.Play("star02");
                 star = 2;
                 StartCoroutine(star02sound());
             }

@@ -97,7 +97,7 @@ public class guan057 : MonoBehaviour {
 				star=3;
 				StartCoroutine (star03sound());
 			} else {
-				star03.animation.Play ("star02");
+				star02.animation.Play ("star02");
 				star=2;
 				StartCoroutine (star02sound());
 			}

@@ -126,9 +126,7 @@ public class guan063 : MonoBehaviour
 			}
 			else
 			{
-				// Plays the star02 clip on the star03 object to show the second star when life is
-				// low.
-				this.star03.animation.Play("star02");
+				this.star02.animation.Play("star02");
 				this.star = 2;
 				base.StartCoroutine(this.star02sound());
 			}

@@ -102,8 +102,7 @@ public class guan068 : MonoBehaviour
 			}
 			else
 			{
-				// Plays the star02 clip on the star03 object for the raised two-star result.
-				this.star03.animation.Play("star02");
+				this.star02.animation.Play("star02");
 				this.star = 2;
 				base.StartCoroutine(this.star02sound());
 			}
