@@ -332,8 +332,8 @@ public class FanWeiJianSu : MonoBehaviour
 		{
 			Vector3 position = base.transform.position;
 			Vector3 position2 = baseGuaiWu.transform.position;
-			float distance = Vector2.Distance(new Vector2(position.x, position.y), new Vector2(position2.x, position2.y));
-			if (distance > attackArea)
+			float num = Vector2.Distance(new Vector2(position.x, position.y), new Vector2(position2.x, position2.y));
+			if (num > attackArea)
 			{
 				continue;
 			}

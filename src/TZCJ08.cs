@@ -791,10 +791,10 @@ public class TZCJ08 : MonoBehaviour
 			// prize layout is decided at the moment of the click, not beforehand.
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num = this.cards[this.i];
+				int num2 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num2];
+				this.cards[num2] = num;
 			}
 			// All four codes are copied out, not just the clicked one, so every card in the row
 			// can be revealed.
@@ -840,10 +840,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num3 = this.cards[this.i];
+				int num4 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num4];
+				this.cards[num4] = num3;
 			}
 			this.a = this.cards[0];
 			this.b = this.cards[1];
@@ -879,10 +879,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num5 = this.cards[this.i];
+				int num6 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num6];
+				this.cards[num6] = num5;
 			}
 			this.a = this.cards[0];
 			this.b = this.cards[1];
@@ -918,10 +918,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num7 = this.cards[this.i];
+				int num8 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num8];
+				this.cards[num8] = num7;
 			}
 			this.a = this.cards[0];
 			this.b = this.cards[1];
@@ -959,10 +959,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num9 = this.cards[this.i];
+				int num10 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num10];
+				this.cards[num10] = num9;
 			}
 			this.a2 = this.cards[0];
 			this.b2 = this.cards[1];
@@ -1002,10 +1002,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num11 = this.cards[this.i];
+				int num12 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num12];
+				this.cards[num12] = num11;
 			}
 			this.a2 = this.cards[0];
 			this.b2 = this.cards[1];
@@ -1043,10 +1043,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num13 = this.cards[this.i];
+				int num14 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num14];
+				this.cards[num14] = num13;
 			}
 			this.a2 = this.cards[0];
 			this.b2 = this.cards[1];
@@ -1084,10 +1084,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num15 = this.cards[this.i];
+				int num16 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num16];
+				this.cards[num16] = num15;
 			}
 			this.a2 = this.cards[0];
 			this.b2 = this.cards[1];
@@ -1127,10 +1127,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num17 = this.cards[this.i];
+				int num18 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num18];
+				this.cards[num18] = num17;
 			}
 			this.a3 = this.cards[0];
 			this.b3 = this.cards[1];
@@ -1168,10 +1168,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num19 = this.cards[this.i];
+				int num20 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num20];
+				this.cards[num20] = num19;
 			}
 			this.a3 = this.cards[0];
 			this.b3 = this.cards[1];
@@ -1209,10 +1209,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num21 = this.cards[this.i];
+				int num22 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num22];
+				this.cards[num22] = num21;
 			}
 			this.a3 = this.cards[0];
 			this.b3 = this.cards[1];
@@ -1250,10 +1250,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num23 = this.cards[this.i];
+				int num24 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num24];
+				this.cards[num24] = num23;
 			}
 			this.a3 = this.cards[0];
 			this.b3 = this.cards[1];
@@ -1293,10 +1293,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num25 = this.cards[this.i];
+				int num26 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num26];
+				this.cards[num26] = num25;
 			}
 			this.a4 = this.cards[0];
 			this.b4 = this.cards[1];
@@ -1338,10 +1338,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num27 = this.cards[this.i];
+				int num28 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num28];
+				this.cards[num28] = num27;
 			}
 			this.a4 = this.cards[0];
 			this.b4 = this.cards[1];
@@ -1380,10 +1380,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num29 = this.cards[this.i];
+				int num30 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num30];
+				this.cards[num30] = num29;
 			}
 			this.a4 = this.cards[0];
 			this.b4 = this.cards[1];
@@ -1422,10 +1422,10 @@ public class TZCJ08 : MonoBehaviour
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
-				int temp = this.cards[this.i];
-				int randomIndex = Random.Range(0, this.cards.Length);
-				this.cards[this.i] = this.cards[randomIndex];
-				this.cards[randomIndex] = temp;
+				int num31 = this.cards[this.i];
+				int num32 = Random.Range(0, this.cards.Length);
+				this.cards[this.i] = this.cards[num32];
+				this.cards[num32] = num31;
 			}
 			this.a4 = this.cards[0];
 			this.b4 = this.cards[1];

@@ -25,8 +25,8 @@ public class szscard : MonoBehaviour
         card.volume = audio00.yinxiao;
         if (go)
         {
-            var step = Speed * Time.deltaTime;
-            base.transform.Translate(curDir * step);
+            var num = Speed * Time.deltaTime;
+            base.transform.Translate(curDir * num);
         }
         // The path heads for y -122, so it crosses -120. Destroy takes effect at frame end, so the
         // reward lines below still run.
