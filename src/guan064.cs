@@ -188,9 +188,9 @@ public class guan064 : MonoBehaviour
 	private void OnGUI()
 	{
 		GUI.skin = this.customSkin;
-		Vector3 screenPos = Camera.main.WorldToScreenPoint(this.dong1.position);
-		Vector3 guiPos = new Vector3(screenPos.x, Screen.height - screenPos.y, 0f);
-		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(guiPos.x, guiPos.y, Screen.width / 10f, Screen.width / 10f), this.LOut))
+		Vector3 vector = Camera.main.WorldToScreenPoint(this.dong1.position);
+		Vector3 vector2 = new Vector3(vector.x, Screen.height - vector.y, 0f);
+		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, Screen.width / 10f, Screen.width / 10f), this.LOut))
 		{
 			BaseGuaiWu.isChuguai = true;
 		}

@@ -42,14 +42,14 @@ public class xiaohei : MonoBehaviour
         {
             // Each creature tests the click against its own box. The box spans 10 either side
             // horizontally and 9 below to 12 above, with the edges excluded.
-            var clickPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            if (base.transform.position.x - 10f < clickPos.x)
+            var vector = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            if (base.transform.position.x - 10f < vector.x)
             {
-                if (clickPos.x < base.transform.position.x + 10f)
+                if (vector.x < base.transform.position.x + 10f)
                 {
-                    if (base.transform.position.y - 9f < clickPos.y)
+                    if (base.transform.position.y - 9f < vector.y)
                     {
-                        if (clickPos.y < base.transform.position.y + 12f)
+                        if (vector.y < base.transform.position.y + 12f)
                         {
                             sound.GetComponent<audio00>().mqsiwang.Play();
                             // The float overload includes both ends, and minP is 0, so the last

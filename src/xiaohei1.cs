@@ -22,15 +22,15 @@ public class xiaohei1 : MonoBehaviour
         base.GetComponent<aniSprite>().ani(8, 2, 0, 0, 15, 7, 0);
         if (Input.GetMouseButtonDown(0))
         {
-            var clickPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            var vector = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             // The hit box is 9 either side on both axes, with the edges excluded.
-            if (base.transform.position.x - 9f < clickPos.x)
+            if (base.transform.position.x - 9f < vector.x)
             {
-                if (clickPos.x < base.transform.position.x + 9f)
+                if (vector.x < base.transform.position.x + 9f)
                 {
-                    if (base.transform.position.y - 9f < clickPos.y)
+                    if (base.transform.position.y - 9f < vector.y)
                     {
-                        if (clickPos.y < base.transform.position.y + 9f)
+                        if (vector.y < base.transform.position.y + 9f)
                         {
                             sound.GetComponent<audio00>().mqsiwang.Play();
                             Instantiate(jb60, xy.transform.position, xy.transform.rotation);
