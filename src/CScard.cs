@@ -29,7 +29,7 @@ public class CScard : MonoBehaviour {
 	void Update () {
 		
 		// Volume follows audio00.yinxiao every frame, so setting changes apply mid-flight.
-		card.volume=audio00.yinxiao;
+		card.volume=(float)audio00.yinxiao;
 		
 		if(go==true){
 			

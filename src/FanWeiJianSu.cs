@@ -208,18 +208,18 @@ public class FanWeiJianSu : MonoBehaviour
 		Vector3 vector = Camera.main.WorldToScreenPoint(base.gameObject.transform.position);
 		// IMGUI counts y from the top of the screen, WorldToScreenPoint from the bottom, so y is
 		// flipped.
-		Vector3 vector2 = new Vector3(vector.x, Screen.height - vector.y, 0f);
+		Vector3 vector2 = new Vector3(vector.x, (float)Screen.height - vector.y, 0f);
 		// The hint shows when gold is at least the next price; "> price - 1" equals ">= price" for
 		// ints, e.g. 24 gold at rank 2.
 		if ((save.goldcoin > priceUP1 - 1 && rank == 1f && !level && !save.windowOpen) || (save.goldcoin > priceUP2 - 1 && rank == 2f && !level && !save.windowOpen) || (save.goldcoin > priceUP3 - 1 && rank == 3f && !level && !save.windowOpen))
 		{
 			if (xx % 2f == 0f)
 			{
-				GUI.DrawTexture(new Rect(vector2.x - Screen.width / 36f, vector2.y - Screen.width / 10f, Screen.width / 18f, Screen.width / 18f), upup01);
+				GUI.DrawTexture(new Rect(vector2.x - (float)Screen.width / 36f, vector2.y - (float)Screen.width / 10f, (float)Screen.width / 18f, (float)Screen.width / 18f), upup01);
 			}
 			if (xx % 2f > 0f)
 			{
-				GUI.DrawTexture(new Rect(vector2.x - Screen.width / 36f, vector2.y - Screen.width / 10f, Screen.width / 18f, Screen.width / 18f), upup02);
+				GUI.DrawTexture(new Rect(vector2.x - (float)Screen.width / 36f, vector2.y - (float)Screen.width / 10f, (float)Screen.width / 18f, (float)Screen.width / 18f), upup02);
 			}
 		}
 		if (!level || save.windowOpen)
@@ -228,8 +228,8 @@ public class FanWeiJianSu : MonoBehaviour
 		}
 		// Sizes and offsets scale with screen width; at 1280 px wide the buttons are 128 px
 		// square.
-		GUI.DrawTexture(new Rect(vector2.x - Screen.width / 8f, vector2.y - Screen.width / 8f, Screen.width / 4f, Screen.width / 4f), background);
-		if (GUI.Button(new Rect(vector2.x - Screen.width / 20f, vector2.y + Screen.width / 25f, Screen.width / 10f, Screen.width / 10f), revoke))
+		GUI.DrawTexture(new Rect(vector2.x - (float)Screen.width / 8f, vector2.y - (float)Screen.width / 8f, (float)Screen.width / 4f, (float)Screen.width / 4f), background);
+		if (GUI.Button(new Rect(vector2.x - (float)Screen.width / 20f, vector2.y + (float)Screen.width / 25f, (float)Screen.width / 10f, (float)Screen.width / 10f), revoke))
 		{
 			// Moves whatever lies directly behind the tower, within 15 units, to z = 1 at the
 			// tower's x and y before the tower is removed.
@@ -263,7 +263,7 @@ public class FanWeiJianSu : MonoBehaviour
 			{
 				// Gold is taken later in levelup, so the menu is closed here to keep a double tap
 				// from starting two upgrades.
-				if (GUI.Button(new Rect(vector2.x - Screen.width / 20f, vector2.y - Screen.width / 7.5f, Screen.width / 10f, Screen.width / 10f), up))
+				if (GUI.Button(new Rect(vector2.x - (float)Screen.width / 20f, vector2.y - (float)Screen.width / 7.5f, (float)Screen.width / 10f, (float)Screen.width / 10f), up))
 				{
 					StartCoroutine(levelup());
 					Object.Instantiate(fxzs, fxpos.transform.position, fxpos.transform.rotation);
@@ -273,16 +273,16 @@ public class FanWeiJianSu : MonoBehaviour
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect(vector2.x - Screen.width / 24f, vector2.y - Screen.width / 8f, Screen.width / 12f, Screen.width / 12f), upNO);
+				GUI.DrawTexture(new Rect(vector2.x - (float)Screen.width / 24f, vector2.y - (float)Screen.width / 8f, (float)Screen.width / 12f, (float)Screen.width / 12f), upNO);
 			}
-			GUI.Label(new Rect(vector2.x - Screen.width / 80f, vector2.y - Screen.width / 14.5f, Screen.width / 12f, Screen.width / 12f), string.Empty + priceUP1, style0);
-			GUI.Label(new Rect(vector2.x - Screen.width / 80f, vector2.y + Screen.width / 9.48f, Screen.width / 12f, Screen.width / 12f), string.Empty + priceRevoke1, style0);
+			GUI.Label(new Rect(vector2.x - (float)Screen.width / 80f, vector2.y - (float)Screen.width / 14.5f, (float)Screen.width / 12f, (float)Screen.width / 12f), string.Empty + priceUP1, style0);
+			GUI.Label(new Rect(vector2.x - (float)Screen.width / 80f, vector2.y + (float)Screen.width / 9.48f, (float)Screen.width / 12f, (float)Screen.width / 12f), string.Empty + priceRevoke1, style0);
 		}
 		if (rank == 2f)
 		{
 			if (save.goldcoin > priceUP2 - 1)
 			{
-				if (GUI.Button(new Rect(vector2.x - Screen.width / 20f, vector2.y - Screen.width / 7.5f, Screen.width / 10f, Screen.width / 10f), up))
+				if (GUI.Button(new Rect(vector2.x - (float)Screen.width / 20f, vector2.y - (float)Screen.width / 7.5f, (float)Screen.width / 10f, (float)Screen.width / 10f), up))
 				{
 					StartCoroutine(levelup());
 					Object.Instantiate(fxzs, fxpos.transform.position, fxpos.transform.rotation);
@@ -292,16 +292,16 @@ public class FanWeiJianSu : MonoBehaviour
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect(vector2.x - Screen.width / 24f, vector2.y - Screen.width / 8f, Screen.width / 12f, Screen.width / 12f), upNO);
+				GUI.DrawTexture(new Rect(vector2.x - (float)Screen.width / 24f, vector2.y - (float)Screen.width / 8f, (float)Screen.width / 12f, (float)Screen.width / 12f), upNO);
 			}
-			GUI.Label(new Rect(vector2.x - Screen.width / 80f, vector2.y - Screen.width / 14.5f, Screen.width / 12f, Screen.width / 12f), string.Empty + priceUP2, style0);
-			GUI.Label(new Rect(vector2.x - Screen.width / 80f, vector2.y + Screen.width / 9.48f, Screen.width / 12f, Screen.width / 12f), string.Empty + priceRevoke2, style0);
+			GUI.Label(new Rect(vector2.x - (float)Screen.width / 80f, vector2.y - (float)Screen.width / 14.5f, (float)Screen.width / 12f, (float)Screen.width / 12f), string.Empty + priceUP2, style0);
+			GUI.Label(new Rect(vector2.x - (float)Screen.width / 80f, vector2.y + (float)Screen.width / 9.48f, (float)Screen.width / 12f, (float)Screen.width / 12f), string.Empty + priceRevoke2, style0);
 		}
 		if (rank == 3f)
 		{
 			if (save.goldcoin > priceUP3 - 1)
 			{
-				if (GUI.Button(new Rect(vector2.x - Screen.width / 20f, vector2.y - Screen.width / 7.5f, Screen.width / 10f, Screen.width / 10f), up))
+				if (GUI.Button(new Rect(vector2.x - (float)Screen.width / 20f, vector2.y - (float)Screen.width / 7.5f, (float)Screen.width / 10f, (float)Screen.width / 10f), up))
 				{
 					StartCoroutine(levelup());
 					Object.Instantiate(fxzs, fxpos.transform.position, fxpos.transform.rotation);
@@ -311,16 +311,16 @@ public class FanWeiJianSu : MonoBehaviour
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect(vector2.x - Screen.width / 24f, vector2.y - Screen.width / 8f, Screen.width / 12f, Screen.width / 12f), upNO);
+				GUI.DrawTexture(new Rect(vector2.x - (float)Screen.width / 24f, vector2.y - (float)Screen.width / 8f, (float)Screen.width / 12f, (float)Screen.width / 12f), upNO);
 			}
-			GUI.Label(new Rect(vector2.x - Screen.width / 80f, vector2.y - Screen.width / 14.5f, Screen.width / 12f, Screen.width / 12f), string.Empty + priceUP3, style0);
-			GUI.Label(new Rect(vector2.x - Screen.width / 80f, vector2.y + Screen.width / 9.48f, Screen.width / 12f, Screen.width / 12f), string.Empty + priceRevoke3, style0);
+			GUI.Label(new Rect(vector2.x - (float)Screen.width / 80f, vector2.y - (float)Screen.width / 14.5f, (float)Screen.width / 12f, (float)Screen.width / 12f), string.Empty + priceUP3, style0);
+			GUI.Label(new Rect(vector2.x - (float)Screen.width / 80f, vector2.y + (float)Screen.width / 9.48f, (float)Screen.width / 12f, (float)Screen.width / 12f), string.Empty + priceRevoke3, style0);
 		}
 		if (rank == 4f)
 		{
 			// Rank 4 is the cap; only the max marker and the refund of 55 are shown.
-			GUI.DrawTexture(new Rect(vector2.x - Screen.width / 24f, vector2.y - Screen.width / 8f, Screen.width / 12f, Screen.width / 12f), isMax);
-			GUI.Label(new Rect(vector2.x - Screen.width / 80f, vector2.y + Screen.width / 9.48f, Screen.width / 12f, Screen.width / 12f), string.Empty + priceRevoke4, style0);
+			GUI.DrawTexture(new Rect(vector2.x - (float)Screen.width / 24f, vector2.y - (float)Screen.width / 8f, (float)Screen.width / 12f, (float)Screen.width / 12f), isMax);
+			GUI.Label(new Rect(vector2.x - (float)Screen.width / 80f, vector2.y + (float)Screen.width / 9.48f, (float)Screen.width / 12f, (float)Screen.width / 12f), string.Empty + priceRevoke4, style0);
 		}
 	}
 

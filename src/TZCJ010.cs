@@ -139,13 +139,13 @@ public class TZCJ010 : MonoBehaviour {
 	void Update () {
 		// Volume follows the shared effects setting on every frame, so a change made while the
 		// panel is open takes effect at once. TiLi is not included here.
-		open.volume = audio00.yinxiao;
-		jb.volume = audio00.yinxiao;
-		zuanshi.volume = audio00.yinxiao;
-		bird.volume = audio00.yinxiao;
-		pig.volume = audio00.yinxiao;
-		ting.volume = audio00.yinxiao;
-		gameover.volume = audio00.yinxiao;
+		open.volume = (float)audio00.yinxiao;
+		jb.volume = (float)audio00.yinxiao;
+		zuanshi.volume = (float)audio00.yinxiao;
+		bird.volume = (float)audio00.yinxiao;
+		pig.volume = (float)audio00.yinxiao;
+		ting.volume = (float)audio00.yinxiao;
+		gameover.volume = (float)audio00.yinxiao;
 
 		if (window == true) {
 			// The panel grows in steps of about 1/42 of the screen height from its midpoint

@@ -178,13 +178,13 @@ public class TZCJ02 : MonoBehaviour
 	{
 		// Every effect volume follows audio00.yinxiao on every frame, so a change to that setting
 		// applies at once, even while the window is open.
-		open.volume=audio00.yinxiao;
-		jb.volume=audio00.yinxiao;
-		zuanshi.volume=audio00.yinxiao;
-		bird.volume=audio00.yinxiao;
-		pig.volume=audio00.yinxiao;
-		ting.volume=audio00.yinxiao;
-		gameover.volume=audio00.yinxiao;
+		open.volume=(float)audio00.yinxiao;
+		jb.volume=(float)audio00.yinxiao;
+		zuanshi.volume=(float)audio00.yinxiao;
+		bird.volume=(float)audio00.yinxiao;
+		pig.volume=(float)audio00.yinxiao;
+		ting.volume=(float)audio00.yinxiao;
+		gameover.volume=(float)audio00.yinxiao;
 
 		if (window)
 		{

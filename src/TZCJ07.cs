@@ -143,13 +143,13 @@ public class TZCJ07 : MonoBehaviour {
 		
 		// Volumes are copied on every frame, so a change to the effects volume takes effect while
 		// the overlay is open.
-		open.volume = audio00.yinxiao;
-		jb.volume = audio00.yinxiao;
-		zuanshi.volume = audio00.yinxiao;
-		bird.volume = audio00.yinxiao;
-		pig.volume = audio00.yinxiao;
-		ting.volume = audio00.yinxiao;
-		gameover.volume = audio00.yinxiao;
+		open.volume = (float)audio00.yinxiao;
+		jb.volume = (float)audio00.yinxiao;
+		zuanshi.volume = (float)audio00.yinxiao;
+		bird.volume = (float)audio00.yinxiao;
+		pig.volume = (float)audio00.yinxiao;
+		ting.volume = (float)audio00.yinxiao;
+		gameover.volume = (float)audio00.yinxiao;
 		
 		
 		if(window){

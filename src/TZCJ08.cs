@@ -166,7 +166,7 @@ public class TZCJ08 : MonoBehaviour
 		this.D4 = 1f;
 		// This must match the open animation below. The top edge starts here and moves up while
 		// the height grows from 0.
-		this.posy2 = Screen.height / 2f;
+		this.posy2 = (float)Screen.height / 2f;
 		this.scaley2 = 0f;
 	}
 
@@ -178,13 +178,13 @@ public class TZCJ08 : MonoBehaviour
 	{
 		// AudioSource.volume is clamped to 0–1, so a larger setting plays at full volume. The TiLi
 		// source is not synced here.
-		this.open.volume = audio00.yinxiao;
-		this.jb.volume = audio00.yinxiao;
-		this.zuanshi.volume = audio00.yinxiao;
-		this.bird.volume = audio00.yinxiao;
-		this.pig.volume = audio00.yinxiao;
-		this.ting.volume = audio00.yinxiao;
-		this.gameover.volume = audio00.yinxiao;
+		this.open.volume = (float)audio00.yinxiao;
+		this.jb.volume = (float)audio00.yinxiao;
+		this.zuanshi.volume = (float)audio00.yinxiao;
+		this.bird.volume = (float)audio00.yinxiao;
+		this.pig.volume = (float)audio00.yinxiao;
+		this.ting.volume = (float)audio00.yinxiao;
+		this.gameover.volume = (float)audio00.yinxiao;
 		// The slide moves a fixed amount per frame, so its speed follows the frame rate. For a
 		// 1920-pixel screen, the top moves up 45.7 px per frame from 960 and the height grows 91.5
 		// px per frame from 0. Both finish after about 21 frames. The top ends near -0.2 and the
@@ -193,11 +193,11 @@ public class TZCJ08 : MonoBehaviour
 		{
 			if (this.posy2 > 0f)
 			{
-				this.posy2 += -Screen.height / 41.99f;
+				this.posy2 += (float)(-Screen.height) / 41.99f;
 			}
-			if (this.scaley2 < Screen.height)
+			if (this.scaley2 < (float)Screen.height)
 			{
-				this.scaley2 += Screen.height / 20.99f;
+				this.scaley2 += (float)Screen.height / 20.99f;
 			}
 		}
 		// A mouse-down only opens the pouch when the window is closed, startUI.UIHelp is 0 and
@@ -227,7 +227,7 @@ public class TZCJ08 : MonoBehaviour
 		{
 			// GUI.Window clips its contents to the window rect. The full-screen textures inside
 			// therefore show only the part that fits while scaley2 is still growing.
-			GUI.Window(0, new Rect(0f, this.posy2, Screen.width, this.scaley2), this.baodaiWindow, string.Empty);
+			GUI.Window(0, new Rect(0f, this.posy2, (float)Screen.width, this.scaley2), this.baodaiWindow, string.Empty);
 		}
 		// Font sizes follow the screen height with integer division. A 1920-pixel screen gives 53
 		// for the totals and 50 for the prize numbers.
@@ -246,538 +246,538 @@ public class TZCJ08 : MonoBehaviour
 		// This is set on every pass, so game time stays frozen for as long as the window is shown.
 		// Only the close handler sets it back to 1.
 		Time.timeScale = 0f;
-		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.bao);
+		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.bao);
 		// Live totals for this draw, read straight from the statics.
-		GUI.Label(new Rect(Screen.width / 3.2f, Screen.height * 0.175f, 120f, 80f), JB.ToString(), this.style);
-		GUI.Label(new Rect(Screen.width / 1.6f, Screen.height * 0.175f, 120f, 80f), ZS.ToString(), this.style);
+		GUI.Label(new Rect((float)Screen.width / 3.2f, (float)Screen.height * 0.175f, 120f, 80f), JB.ToString(), this.style);
+		GUI.Label(new Rect((float)Screen.width / 1.6f, (float)Screen.height * 0.175f, 120f, 80f), ZS.ToString(), this.style);
 		// Stamina total in single points. TLB1, TLB2 and TLB5 count packs worth 1, 2 and 5. For
 		// example, 6, 7 and 3 packs show as 6 + 14 + 15 = 35.
-		GUI.Label(new Rect(Screen.width / 2.2f, Screen.height * 0.22f, 120f, 80f), (TLB1 + TLB2 * 2 + TLB5 * 5).ToString(), this.style);
+		GUI.Label(new Rect((float)Screen.width / 2.2f, (float)Screen.height * 0.22f, 120f, 80f), (TLB1 + TLB2 * 2 + TLB5 * 5).ToString(), this.style);
 		// Column unit is Screen.width / 4.2, and card columns start at 0.2, 1.2, 2.2 and 3.2
 		// units. For a 1080-pixel width the unit is 257.1, so the first row-A card spans 51.4 to
 		// 270.0 px.
 		if (this.A1 == 1f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.2f, Screen.height * 0.3f, (Screen.width / 4.2f) * 0.85f, (Screen.width / 4.2f) * 0.9f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.2f, (float)Screen.height * 0.3f, ((float)Screen.width / 4.2f) * 0.85f, ((float)Screen.width / 4.2f) * 0.9f), this.cardT);
 		}
 		if (this.A2 == 1f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.2f, Screen.height * 0.3f, (Screen.width / 4.2f) * 0.85f, (Screen.width / 4.2f) * 0.9f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.2f, (float)Screen.height * 0.3f, ((float)Screen.width / 4.2f) * 0.85f, ((float)Screen.width / 4.2f) * 0.9f), this.cardT);
 		}
 		if (this.A3 == 1f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.2f, Screen.height * 0.3f, (Screen.width / 4.2f) * 0.85f, (Screen.width / 4.2f) * 0.9f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.2f, (float)Screen.height * 0.3f, ((float)Screen.width / 4.2f) * 0.85f, ((float)Screen.width / 4.2f) * 0.9f), this.cardT);
 		}
 		if (this.A4 == 1f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.2f, Screen.height * 0.3f, (Screen.width / 4.2f) * 0.85f, (Screen.width / 4.2f) * 0.9f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.2f, (float)Screen.height * 0.3f, ((float)Screen.width / 4.2f) * 0.85f, ((float)Screen.width / 4.2f) * 0.9f), this.cardT);
 		}
 		// A picked card is drawn a full unit square and nudged 0.1 unit up and left, so it looks
 		// lifted above its neighbours.
 		if (this.A1 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.1f, Screen.height * 0.285f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.1f, (float)Screen.height * 0.285f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.A2 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.1f, Screen.height * 0.285f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.1f, (float)Screen.height * 0.285f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.A3 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.1f, Screen.height * 0.285f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.1f, (float)Screen.height * 0.285f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.A4 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.1f, Screen.height * 0.285f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.1f, (float)Screen.height * 0.285f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.A1 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.2f, Screen.height * 0.3f, (Screen.width / 4.2f) * 0.85f, (Screen.width / 4.2f) * 0.9f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.2f, (float)Screen.height * 0.3f, ((float)Screen.width / 4.2f) * 0.85f, ((float)Screen.width / 4.2f) * 0.9f), this.cardF);
 		}
 		if (this.A2 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.2f, Screen.height * 0.3f, (Screen.width / 4.2f) * 0.85f, (Screen.width / 4.2f) * 0.9f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.2f, (float)Screen.height * 0.3f, ((float)Screen.width / 4.2f) * 0.85f, ((float)Screen.width / 4.2f) * 0.9f), this.cardF);
 		}
 		if (this.A3 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.2f, Screen.height * 0.3f, (Screen.width / 4.2f) * 0.85f, (Screen.width / 4.2f) * 0.9f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.2f, (float)Screen.height * 0.3f, ((float)Screen.width / 4.2f) * 0.85f, ((float)Screen.width / 4.2f) * 0.9f), this.cardF);
 		}
 		if (this.A4 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.2f, Screen.height * 0.3f, (Screen.width / 4.2f) * 0.85f, (Screen.width / 4.2f) * 0.9f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.2f, (float)Screen.height * 0.3f, ((float)Screen.width / 4.2f) * 0.85f, ((float)Screen.width / 4.2f) * 0.9f), this.cardF);
 		}
 		// Rows B to D draw states 1 and 4 with the same texture. A row not yet reached and an
 		// unpicked card in a finished row look alike. cardT is used only for the row that can be
 		// picked now.
 		if (this.B1 == 1f || this.B1 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.2f, Screen.height * 0.44f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.2f, (float)Screen.height * 0.44f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.B2 == 1f || this.B2 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.2f, Screen.height * 0.44f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.2f, (float)Screen.height * 0.44f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.B3 == 1f || this.B3 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.2f, Screen.height * 0.44f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.2f, (float)Screen.height * 0.44f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.B4 == 1f || this.B4 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.2f, Screen.height * 0.44f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.2f, (float)Screen.height * 0.44f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.B1 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.2f, Screen.height * 0.44f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.2f, (float)Screen.height * 0.44f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.B2 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.2f, Screen.height * 0.44f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.2f, (float)Screen.height * 0.44f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.B3 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.2f, Screen.height * 0.44f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.2f, (float)Screen.height * 0.44f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.B4 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.2f, Screen.height * 0.44f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.2f, (float)Screen.height * 0.44f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.B1 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.1f, Screen.height * 0.425f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.1f, (float)Screen.height * 0.425f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.B2 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.1f, Screen.height * 0.425f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.1f, (float)Screen.height * 0.425f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.B3 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.1f, Screen.height * 0.425f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.1f, (float)Screen.height * 0.425f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.B4 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.1f, Screen.height * 0.425f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.1f, (float)Screen.height * 0.425f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.C1 == 1f || this.C1 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4) * 0.2f, Screen.height * 0.58f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect((float)(Screen.width / 4) * 0.2f, (float)Screen.height * 0.58f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.C2 == 1f || this.C2 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.2f, Screen.height * 0.58f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.2f, (float)Screen.height * 0.58f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.C3 == 1f || this.C3 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.2f, Screen.height * 0.58f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.2f, (float)Screen.height * 0.58f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.C4 == 1f || this.C4 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.2f, Screen.height * 0.58f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.2f, (float)Screen.height * 0.58f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.C1 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.2f, Screen.height * 0.58f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.2f, (float)Screen.height * 0.58f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.C2 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.2f, Screen.height * 0.58f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.2f, (float)Screen.height * 0.58f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.C3 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.2f, Screen.height * 0.58f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.2f, (float)Screen.height * 0.58f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.C4 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.2f, Screen.height * 0.58f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.2f, (float)Screen.height * 0.58f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.C1 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.1f, Screen.height * 0.56f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.1f, (float)Screen.height * 0.56f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.C2 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.1f, Screen.height * 0.56f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.1f, (float)Screen.height * 0.56f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.C3 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.1f, Screen.height * 0.56f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.1f, (float)Screen.height * 0.56f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.C4 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.1f, Screen.height * 0.56f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.1f, (float)Screen.height * 0.56f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.D1 == 1f || this.D1 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.2f, Screen.height * 0.72f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.2f, (float)Screen.height * 0.72f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.D2 == 1f || this.D2 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.2f, Screen.height * 0.72f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.2f, (float)Screen.height * 0.72f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.D3 == 1f || this.D3 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.2f, Screen.height * 0.72f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.2f, (float)Screen.height * 0.72f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.D4 == 1f || this.D4 == 4f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.2f, Screen.height * 0.72f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardF);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.2f, (float)Screen.height * 0.72f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardF);
 		}
 		if (this.D1 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.2f, Screen.height * 0.72f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.2f, (float)Screen.height * 0.72f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.D2 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.2f, Screen.height * 0.72f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.2f, (float)Screen.height * 0.72f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.D3 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.2f, Screen.height * 0.72f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.2f, (float)Screen.height * 0.72f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.D4 == 2f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.2f, Screen.height * 0.72f, (Screen.width / 4.2f) * 0.8f, (Screen.width / 4.2f) * 0.8f), this.cardT);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.2f, (float)Screen.height * 0.72f, ((float)Screen.width / 4.2f) * 0.8f, ((float)Screen.width / 4.2f) * 0.8f), this.cardT);
 		}
 		if (this.D1 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.1f, Screen.height * 0.7f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.1f, (float)Screen.height * 0.7f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.D2 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.1f, Screen.height * 0.7f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.1f, (float)Screen.height * 0.7f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.D3 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.1f, Screen.height * 0.7f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.1f, (float)Screen.height * 0.7f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		if (this.D4 == 3f)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.1f, Screen.height * 0.7f, Screen.width / 4.2f, Screen.width / 4.2f), this.cardOpen);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.1f, (float)Screen.height * 0.7f, (float)Screen.width / 4.2f, (float)Screen.width / 4.2f), this.cardOpen);
 		}
 		// Row A prize icons. These blocks are drawn for all four columns once any card in the row
 		// is picked, so the player also sees what the other cards held.
 		if (this.a == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa1.ToString(), this.style2);
 		}
 		if (this.a == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa2.ToString(), this.style2);
 		}
 		if (this.a == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa3.ToString(), this.style2);
 		}
 		if (this.a == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa4.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa4.ToString(), this.style2);
 		}
 		if (this.b == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa1.ToString(), this.style2);
 		}
 		if (this.b == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa2.ToString(), this.style2);
 		}
 		if (this.b == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa3.ToString(), this.style2);
 		}
 		if (this.b == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa4.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa4.ToString(), this.style2);
 		}
 		if (this.c == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa1.ToString(), this.style2);
 		}
 		if (this.c == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa2.ToString(), this.style2);
 		}
 		if (this.c == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa3.ToString(), this.style2);
 		}
 		if (this.c == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa4.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa4.ToString(), this.style2);
 		}
 		if (this.d == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa1.ToString(), this.style2);
 		}
 		if (this.d == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa2.ToString(), this.style2);
 		}
 		if (this.d == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa3.ToString(), this.style2);
 		}
 		if (this.d == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.32f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.38f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBa4.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.32f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.38f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBa4.ToString(), this.style2);
 		}
 		// Row B prize icons: 1 is one-point stamina, 2 and 3 are coins, 4 is diamonds. The stamina
 		// and diamond numbers are shifted right by 0.08 unit relative to the coin numbers.
 		if (this.a2 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi1Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.52f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi1Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.52f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL1.ToString(), this.style2);
 		}
 		if (this.a2 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBb1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBb1.ToString(), this.style2);
 		}
 		if (this.a2 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBb2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBb2.ToString(), this.style2);
 		}
 		if (this.a2 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.52f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.52f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS1.ToString(), this.style2);
 		}
 		if (this.b2 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi1Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.52f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi1Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.52f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL1.ToString(), this.style2);
 		}
 		if (this.b2 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBb1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBb1.ToString(), this.style2);
 		}
 		if (this.b2 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBb2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBb2.ToString(), this.style2);
 		}
 		if (this.b2 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.52f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.52f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS1.ToString(), this.style2);
 		}
 		if (this.c2 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi1Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.52f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi1Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.52f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL1.ToString(), this.style2);
 		}
 		if (this.c2 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBb1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBb1.ToString(), this.style2);
 		}
 		if (this.c2 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBb2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBb2.ToString(), this.style2);
 		}
 		if (this.c2 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.52f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.52f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS1.ToString(), this.style2);
 		}
 		if (this.d2 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi1Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.52f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi1Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.52f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL1.ToString(), this.style2);
 		}
 		if (this.d2 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBb1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBb1.ToString(), this.style2);
 		}
 		if (this.d2 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBb2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBb2.ToString(), this.style2);
 		}
 		if (this.d2 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.46f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.52f, Screen.height * 0.51f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.46f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.52f, (float)Screen.height * 0.51f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS1.ToString(), this.style2);
 		}
 		// Row C uses the same layout as row B, with two-point stamina packs and the row C amounts.
 		if (this.a3 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi2Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.52f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi2Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.52f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL2.ToString(), this.style2);
 		}
 		if (this.a3 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBc1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBc1.ToString(), this.style2);
 		}
 		if (this.a3 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBc2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBc2.ToString(), this.style2);
 		}
 		if (this.a3 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.52f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.52f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS2.ToString(), this.style2);
 		}
 		if (this.b3 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi2Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.52f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi2Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.52f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL2.ToString(), this.style2);
 		}
 		if (this.b3 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBc1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBc1.ToString(), this.style2);
 		}
 		if (this.b3 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBc2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBc2.ToString(), this.style2);
 		}
 		if (this.b3 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.52f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.52f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS2.ToString(), this.style2);
 		}
 		if (this.c3 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi2Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.52f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi2Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.52f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL2.ToString(), this.style2);
 		}
 		if (this.c3 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBc1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBc1.ToString(), this.style2);
 		}
 		if (this.c3 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBc2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBc2.ToString(), this.style2);
 		}
 		if (this.c3 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.52f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.52f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS2.ToString(), this.style2);
 		}
 		if (this.d3 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi2Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.52f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi2Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.52f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL2.ToString(), this.style2);
 		}
 		if (this.d3 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBc1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBc1.ToString(), this.style2);
 		}
 		if (this.d3 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBc2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBc2.ToString(), this.style2);
 		}
 		if (this.d3 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.6f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.52f, Screen.height * 0.65f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.6f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.52f, (float)Screen.height * 0.65f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS2.ToString(), this.style2);
 		}
 		// Row D uses the same layout, with five-point stamina packs and the row D amounts.
 		if (this.a4 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi5Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.52f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi5Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.52f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL3.ToString(), this.style2);
 		}
 		if (this.a4 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBd1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBd1.ToString(), this.style2);
 		}
 		if (this.a4 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBd2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBd2.ToString(), this.style2);
 		}
 		if (this.a4 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 0.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 0.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS3.ToString(), this.style2);
 		}
 		if (this.b4 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi5Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.52f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi5Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.52f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL3.ToString(), this.style2);
 		}
 		if (this.b4 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBd1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBd1.ToString(), this.style2);
 		}
 		if (this.b4 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBd2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBd2.ToString(), this.style2);
 		}
 		if (this.b4 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 1.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 1.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS3.ToString(), this.style2);
 		}
 		if (this.c4 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi5Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.52f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi5Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.52f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL3.ToString(), this.style2);
 		}
 		if (this.c4 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBd1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBd1.ToString(), this.style2);
 		}
 		if (this.c4 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBd2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBd2.ToString(), this.style2);
 		}
 		if (this.c4 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 2.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 2.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS3.ToString(), this.style2);
 		}
 		if (this.d4 == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.TiLi5Texture);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.52f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), TL3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.TiLi5Texture);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.52f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), TL3.ToString(), this.style2);
 		}
 		if (this.d4 == 2)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBd1.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBd1.ToString(), this.style2);
 		}
 		if (this.d4 == 3)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.JBText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), JBd2.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.JBText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), JBd2.ToString(), this.style2);
 		}
 		if (this.d4 == 4)
 		{
-			GUI.DrawTexture(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.74f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), this.ZSText);
-			GUI.Label(new Rect((Screen.width / 4.2f) * 3.44f, Screen.height * 0.79f, (Screen.width / 4) * 0.3f, (Screen.width / 4) * 0.3f), ZS3.ToString(), this.style2);
+			GUI.DrawTexture(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.74f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), this.ZSText);
+			GUI.Label(new Rect(((float)Screen.width / 4.2f) * 3.44f, (float)Screen.height * 0.79f, (float)(Screen.width / 4) * 0.3f, (float)(Screen.width / 4) * 0.3f), ZS3.ToString(), this.style2);
 		}
 		// The hit areas use the integer Screen.width / 4 rather than the 4.2 drawing unit. For a
 		// 1080-pixel width this button spans 37.8 to 294.3 px, while the card spans 51.4 to 270.0.
@@ -785,7 +785,7 @@ public class TZCJ08 : MonoBehaviour
 		// card that is not pickable is taken by the button but ignored. IMGUI reports a click only
 		// to the control that took the mouse-down, so unlocking row B in this same pass cannot
 		// also fire a row B button.
-		if (GUI.Button(new Rect((Screen.width / 4) * 0.14f, Screen.height * 0.3f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.9f), string.Empty) && this.A1 == 1f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 0.14f, (float)Screen.height * 0.3f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.9f), string.Empty) && this.A1 == 1f)
 		{
 			// Each position is swapped with a random position anywhere in the array, in place. The
 			// prize layout is decided at the moment of the click, not beforehand.
@@ -836,7 +836,7 @@ public class TZCJ08 : MonoBehaviour
 		}
 		// Same as the first column, except the award reads b. The other three row A columns differ
 		// only in which state is set to 2 and which code pays.
-		if (GUI.Button(new Rect((Screen.width / 4) * 1.14f, Screen.height * 0.3f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.9f), string.Empty) && this.A2 == 1f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 1.14f, (float)Screen.height * 0.3f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.9f), string.Empty) && this.A2 == 1f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -875,7 +875,7 @@ public class TZCJ08 : MonoBehaviour
 			}
 			this.jb.Play();
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 2.14f, Screen.height * 0.3f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.9f), string.Empty) && this.A3 == 1f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 2.14f, (float)Screen.height * 0.3f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.9f), string.Empty) && this.A3 == 1f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -914,7 +914,7 @@ public class TZCJ08 : MonoBehaviour
 			}
 			this.jb.Play();
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 3.14f, Screen.height * 0.3f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.9f), string.Empty) && this.A4 == 1f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 3.14f, (float)Screen.height * 0.3f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.9f), string.Empty) && this.A4 == 1f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -955,7 +955,7 @@ public class TZCJ08 : MonoBehaviour
 		}
 		// Row B pick: this card becomes 3, the others 4, and all of row C becomes pickable. Row B
 		// can never return to 2, so only one card per row ever pays.
-		if (GUI.Button(new Rect((Screen.width / 4) * 0.14f, Screen.height * 0.44f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.B1 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 0.14f, (float)Screen.height * 0.44f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.B1 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -998,7 +998,7 @@ public class TZCJ08 : MonoBehaviour
 			}
 		}
 		// The three remaining row B columns repeat the first, reading b2, c2 and d2.
-		if (GUI.Button(new Rect((Screen.width / 4) * 1.14f, Screen.height * 0.44f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.B2 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 1.14f, (float)Screen.height * 0.44f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.B2 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1039,7 +1039,7 @@ public class TZCJ08 : MonoBehaviour
 				this.zuanshi.Play();
 			}
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 2.14f, Screen.height * 0.44f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.B3 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 2.14f, (float)Screen.height * 0.44f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.B3 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1080,7 +1080,7 @@ public class TZCJ08 : MonoBehaviour
 				this.zuanshi.Play();
 			}
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 3.14f, Screen.height * 0.44f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.B4 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 3.14f, (float)Screen.height * 0.44f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.B4 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1123,7 +1123,7 @@ public class TZCJ08 : MonoBehaviour
 		}
 		// Row C repeats row B: it writes a3–d3, unlocks row D, and pays two-point stamina packs,
 		// row C coins or row C diamonds.
-		if (GUI.Button(new Rect((Screen.width / 4) * 0.14f, Screen.height * 0.58f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.C1 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 0.14f, (float)Screen.height * 0.58f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.C1 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1164,7 +1164,7 @@ public class TZCJ08 : MonoBehaviour
 				this.zuanshi.Play();
 			}
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 1.14f, Screen.height * 0.58f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.C2 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 1.14f, (float)Screen.height * 0.58f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.C2 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1205,7 +1205,7 @@ public class TZCJ08 : MonoBehaviour
 				this.zuanshi.Play();
 			}
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 2.14f, Screen.height * 0.58f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.C3 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 2.14f, (float)Screen.height * 0.58f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.C3 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1246,7 +1246,7 @@ public class TZCJ08 : MonoBehaviour
 				this.zuanshi.Play();
 			}
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 3.14f, Screen.height * 0.58f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.C4 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 3.14f, (float)Screen.height * 0.58f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.C4 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1289,7 +1289,7 @@ public class TZCJ08 : MonoBehaviour
 		}
 		// The last row. It unlocks nothing below it, sets over so the close button appears, and
 		// plays the end sound with whatever prize was won.
-		if (GUI.Button(new Rect((Screen.width / 4) * 0.14f, Screen.height * 0.72f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.D1 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 0.14f, (float)Screen.height * 0.72f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.D1 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1334,7 +1334,7 @@ public class TZCJ08 : MonoBehaviour
 			}
 		}
 		// The three remaining row D columns repeat the first, reading b4, c4 and d4.
-		if (GUI.Button(new Rect((Screen.width / 4) * 1.14f, Screen.height * 0.72f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.D2 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 1.14f, (float)Screen.height * 0.72f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.D2 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1376,7 +1376,7 @@ public class TZCJ08 : MonoBehaviour
 				this.gameover.Play();
 			}
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 2.14f, Screen.height * 0.72f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.D3 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 2.14f, (float)Screen.height * 0.72f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.D3 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1418,7 +1418,7 @@ public class TZCJ08 : MonoBehaviour
 				this.gameover.Play();
 			}
 		}
-		if (GUI.Button(new Rect((Screen.width / 4) * 3.14f, Screen.height * 0.72f, (Screen.width / 4) * 0.95f, (Screen.width / 4) * 0.8f), string.Empty) && this.D4 == 2f)
+		if (GUI.Button(new Rect((float)(Screen.width / 4) * 3.14f, (float)Screen.height * 0.72f, (float)(Screen.width / 4) * 0.95f, (float)(Screen.width / 4) * 0.8f), string.Empty) && this.D4 == 2f)
 		{
 			for (this.i = 0; this.i < this.cards.Length; this.i++)
 			{
@@ -1462,14 +1462,14 @@ public class TZCJ08 : MonoBehaviour
 		}
 		// The close button only exists once a fourth-row card is picked. It uses the skin's "over"
 		// style, so customSkin must define that style.
-		if (this.over && GUI.Button(new Rect(Screen.width / 3.8f, Screen.height / 1.12f, Screen.width / 2f, Screen.width / 6.8f), string.Empty, GUI.skin.GetStyle("over")))
+		if (this.over && GUI.Button(new Rect((float)Screen.width / 3.8f, (float)Screen.height / 1.12f, (float)Screen.width / 2f, (float)Screen.width / 6.8f), string.Empty, GUI.skin.GetStyle("over")))
 		{
 			// This must happen here because nothing else in this class restores game time after
 			// the window froze it.
 			Time.timeScale = 1f;
 			// The window is reset and hidden. The object is destroyed at the end of this block, so
 			// these values do not carry into another draw.
-			this.posy2 = Screen.height / 1.8f;
+			this.posy2 = (float)Screen.height / 1.8f;
 			this.scaley2 = 0f;
 			this.window = false;
 			// This is set to true on every close. It is never set back to false here.

@@ -74,7 +74,7 @@ public class WaDongShu : BaseGuaiWu
             }
         }
         // This matches the attack sound to the global effect volume on every frame.
-        ysgongji.volume = audio00.yinxiao;
+        ysgongji.volume = (float)audio00.yinxiao;
         // Destroy is deferred to the end of the frame, so the spawns below still read a valid
         // transform.
         if (xueLiang < 1)

@@ -31,7 +31,7 @@ public class chanchu : BaseGuaiWu {
 		base.Update ();
 		// Re-read every frame so a change to the effects volume applies while the sound is
 		// playing.
-		ccgongji.volume=audio00.yinxiao;
+		ccgongji.volume=(float)audio00.yinxiao;
 		if(state==State.pohuai&&currentFangXiang==Vector3.right){
 			GetComponent<aniSprite>().ani(8,8,0,7, 7,8,1);
 		}

@@ -30,7 +30,7 @@ public class chanchu02 : BaseGuaiWu {
 	// Update is called once per frame
 	void  Update (){
 		base.Update ();
-		ccgongji.volume=audio00.yinxiao;
+		ccgongji.volume=(float)audio00.yinxiao;
 		if(state==State.pohuai&&currentFangXiang==Vector3.right){
 			GetComponent<aniSprite>().ani(8,8,0,7, 7,8,1);
 		}

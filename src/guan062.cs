@@ -200,10 +200,10 @@ public class guan062 : MonoBehaviour
 	{
 		GUI.skin = this.customSkin;
 		Vector3 vector = Camera.main.WorldToScreenPoint(this.dong1.position);
-		Vector3 vector2 = new Vector3(vector.x, Screen.height - vector.y, 0f);
+		Vector3 vector2 = new Vector3(vector.x, (float)Screen.height - vector.y, 0f);
 		// The button sits over dong1, converted to GUI space by flipping y, and sizes itself to a
 		// tenth of the screen width.
-		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, Screen.width / 10f, Screen.width / 10f), this.LOut))
+		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, (float)Screen.width / 10f, (float)Screen.width / 10f), this.LOut))
 		{
 			BaseGuaiWu.isChuguai = true;
 		}

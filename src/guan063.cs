@@ -210,8 +210,8 @@ public class guan063 : MonoBehaviour
 	{
 		GUI.skin = this.customSkin;
 		Vector3 vector = Camera.main.WorldToScreenPoint(this.dong1.position);
-		Vector3 vector2 = new Vector3(vector.x, Screen.height - vector.y, 0f);
-		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, Screen.width / 10f, Screen.width / 10f), this.LOut))
+		Vector3 vector2 = new Vector3(vector.x, (float)Screen.height - vector.y, 0f);
+		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, (float)Screen.width / 10f, (float)Screen.width / 10f), this.LOut))
 		{
 			BaseGuaiWu.isChuguai = true;
 		}

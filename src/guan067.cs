@@ -172,10 +172,10 @@ public class guan067 : MonoBehaviour
 		Vector3 vector = Camera.main.WorldToScreenPoint(this.dong1.transform.position);
 		// GUI y grows downward, so the screen point is flipped. On a 1080-wide screen the square
 		// button is 108 px.
-		Vector3 vector2 = new Vector3(vector.x, Screen.height - vector.y, 0f);
+		Vector3 vector2 = new Vector3(vector.x, (float)Screen.height - vector.y, 0f);
 		// The button shows only while no release is pending, the level is not over, no panel is
 		// open and sumCount is below 50.
-		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, Screen.width / 10f, Screen.width / 10f), this.LOut))
+		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, (float)Screen.width / 10f, (float)Screen.width / 10f), this.LOut))
 		{
 			BaseGuaiWu.isChuguai = true;
 		}

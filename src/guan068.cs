@@ -183,18 +183,18 @@ public class guan068 : MonoBehaviour
 		GUI.skin = this.customSkin;
 		Vector3 vector = Camera.main.WorldToScreenPoint(this.dong1.transform.position);
 		// The y is flipped because GUI coordinates grow downward.
-		Vector3 vector2 = new Vector3(vector.x, Screen.height - vector.y, 0f);
+		Vector3 vector2 = new Vector3(vector.x, (float)Screen.height - vector.y, 0f);
 		Vector3 vector3 = Camera.main.WorldToScreenPoint(this.dong2.transform.position);
-		Vector3 vector4 = new Vector3(vector3.x, Screen.height - vector3.y, 0f);
+		Vector3 vector4 = new Vector3(vector3.x, (float)Screen.height - vector3.y, 0f);
 		// Both buttons set the same flag, so either one triggers a release, and both hide until
 		// the flag is cleared.
 		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50)
 		{
-			if (GUI.Button(new Rect(vector2.x, vector2.y, Screen.width / 10f, Screen.width / 10f), this.LOut))
+			if (GUI.Button(new Rect(vector2.x, vector2.y, (float)Screen.width / 10f, (float)Screen.width / 10f), this.LOut))
 			{
 				BaseGuaiWu.isChuguai = true;
 			}
-			if (GUI.Button(new Rect(vector4.x, vector4.y, Screen.width / 10f, Screen.width / 10f), this.ROut))
+			if (GUI.Button(new Rect(vector4.x, vector4.y, (float)Screen.width / 10f, (float)Screen.width / 10f), this.ROut))
 			{
 				BaseGuaiWu.isChuguai = true;
 			}

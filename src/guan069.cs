@@ -182,10 +182,10 @@ public class guan069 : MonoBehaviour
 	{
 		GUI.skin = this.customSkin;
 		Vector3 vector = Camera.main.WorldToScreenPoint(this.dong1.transform.position);
-		Vector3 vector2 = new Vector3(vector.x, Screen.height - vector.y, 0f);
+		Vector3 vector2 = new Vector3(vector.x, (float)Screen.height - vector.y, 0f);
 		// The button is hidden while a release is pending, after the end, behind any panel, or
 		// once sumCount reaches 50.
-		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, Screen.width / 10f, Screen.width / 10f), this.LOut))
+		if (!BaseGuaiWu.isChuguai && !BaseController.isOver && !save.windowOpen && BaseGuaiWu.sumCount < 50 && GUI.Button(new Rect(vector2.x, vector2.y, (float)Screen.width / 10f, (float)Screen.width / 10f), this.LOut))
 		{
 			BaseGuaiWu.isChuguai = true;
 		}

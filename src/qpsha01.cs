@@ -18,7 +18,7 @@ public class qpsha01 : MonoBehaviour {
 	void Update () {
 		// Volume is read again every frame, so a change to the effect setting applies while it
 		// plays.
-		dianliu.volume = audio00.yinxiao;
+		dianliu.volume = (float)audio00.yinxiao;
 		this.GetComponent<aniSprite>().ani(1,5, 0, 0, 5, 10, 1);
 		float MoveTemp = Speed*Time.deltaTime;
 		this.transform.Translate(curDir*MoveTemp);//飞

@@ -15,7 +15,7 @@ public class qpsha02 : MonoBehaviour {
 	}
 	
 	void Update () {
-		dianliu.volume = audio00.yinxiao;
+		dianliu.volume = (float)audio00.yinxiao;
 		this.GetComponent<aniSprite>().ani(1,5, 0, 0, 5, 10, 1);
 		float MoveTemp = Speed*Time.deltaTime;
 		this.transform.Translate(curDir*MoveTemp);//飞

@@ -22,7 +22,7 @@ public class szscard : MonoBehaviour
 
     private void Update()
     {
-        card.volume = audio00.yinxiao;
+        card.volume = (float)audio00.yinxiao;
         if (go)
         {
             var num = Speed * Time.deltaTime;

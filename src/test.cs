@@ -13,8 +13,8 @@ public class test : MonoBehaviour
     {
         // Content is one screen width per picture laid side by side, so the scroll range spans
         // them all.
-        this.rcList_ = new Rect(0f, 0f, Screen.width * this.pics_.Length, Screen.height);
-        this.rcItem_ = new Rect(0f, 0f, Screen.width, Screen.height);
+        this.rcList_ = new Rect(0f, 0f, (float)(Screen.width * this.pics_.Length), (float)Screen.height);
+        this.rcItem_ = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
     }
 
     private void Update()
@@ -31,7 +31,7 @@ public class test : MonoBehaviour
             {
                 this.GetIndexFromPos();
                 // Snap to the chosen picture's left edge.
-                this.scrollPosition_.x = Screen.width * this.nIndex_;
+                this.scrollPosition_.x = (float)(Screen.width * this.nIndex_);
             }
         }
     }
@@ -43,12 +43,12 @@ public class test : MonoBehaviour
         // Only the current picture and its two neighbours are drawn.
         if (this.nIndex_ - 1 >= 0)
         {
-            GUI.DrawTexture(new Rect((this.nIndex_ - 1) * Screen.width, 0f, Screen.width, Screen.height), this.pics_[this.nIndex_ - 1]);
+            GUI.DrawTexture(new Rect((float)((this.nIndex_ - 1) * Screen.width), 0f, (float)Screen.width, (float)Screen.height), this.pics_[this.nIndex_ - 1]);
         }
-        GUI.DrawTexture(new Rect(this.nIndex_ * Screen.width, 0f, Screen.width, Screen.height), this.pics_[this.nIndex_]);
+        GUI.DrawTexture(new Rect((float)(this.nIndex_ * Screen.width), 0f, (float)Screen.width, (float)Screen.height), this.pics_[this.nIndex_]);
         if (this.nIndex_ + 1 < this.pics_.Length)
         {
-            GUI.DrawTexture(new Rect((this.nIndex_ + 1) * Screen.width, 0f, Screen.width, Screen.height), this.pics_[this.nIndex_ + 1]);
+            GUI.DrawTexture(new Rect((float)((this.nIndex_ + 1) * Screen.width), 0f, (float)Screen.width, (float)Screen.height), this.pics_[this.nIndex_ + 1]);
         }
         GUI.EndScrollView();
     }
@@ -61,7 +61,7 @@ public class test : MonoBehaviour
     {
         for (int i = this.pics_.Length - 2; i >= 0; i--)
         {
-            if (this.scrollPosition_.x > Screen.width * (i + 0.5f))
+            if (this.scrollPosition_.x > (float)Screen.width * ((float)i + 0.5f))
             {
                 this.nIndex_ = i + 1;
                 return;

@@ -31,7 +31,7 @@ public class xiezi : BaseGuaiWu
         base.Update();
         // Attack volume follows the global sound-effect setting every frame so changes apply
         // immediately.
-        xzgongji.volume = audio00.yinxiao;
+        xzgongji.volume = (float)audio00.yinxiao;
         if (state == State.pohuai && currentFangXiang == Vector3.right )
         {
             // The last argument 1 differs from walking frames; rows 4 to 7 hold the attack

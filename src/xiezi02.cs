@@ -33,7 +33,7 @@ public class xiezi02 : BaseGuaiWu
     {
         base.Update();
         // Attack volume tracks the global sound-effect setting each frame.
-        xzgongji.volume = audio00.yinxiao;
+        xzgongji.volume = (float)audio00.yinxiao;
         if (state == State.pohuai && currentFangXiang == Vector3.right)
         {
             // Rows 4 to 7 with final argument 1 hold the attack animation.

@@ -61,7 +61,7 @@ public class yanshu02 : BaseGuaiWu {
 		{
 			GetComponent<aniSprite>().ani(8,8,0,4,6,18,0);
 		}
-		ysgongji.volume=audio00.yinxiao;
+		ysgongji.volume=(float)audio00.yinxiao;
 
 		if(xueLiang<1){
 			sound.GetComponent<audio00>().yssw.Play();

@@ -60,7 +60,7 @@ public class zhizhu : BaseGuaiWu {
 				GetComponent<aniSprite>().ani(7,8,0,3,6,7,0);
 			}
 		}	
-		zzgongji.volume=audio00.yinxiao;
+		zzgongji.volume=(float)audio00.yinxiao;
 
 		if(xueLiang<1){
 			sound.GetComponent<audio00>().zzsw.Play();
